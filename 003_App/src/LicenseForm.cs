@@ -91,16 +91,23 @@ namespace App
 
 		private Button btnBind;
 
+		public LicenseForm()
+		{
+			InitializeComponent();
+			license = new BRINOFEN.Eltalix.CALVOVEX.MXLicense();
+			license.SetKeyFileName(Path.Combine(Application.StartupPath, "TestPRS.key"));
+		}
+
 		private void btnVerifyLicense_Click(object sender, EventArgs e)
 		{
 			int num = 0;
-			string text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple(""));
+			string text = StringDecoder.Decode(StringDecoder.Decode(""));
 			int num2 = 0;
 			int num3 = 0;
 			int num4 = 0;
 			// Reset on every run so a file name from an earlier check doesn't carry over when only
 			// pasted text is given.
-			license.LicenseFileName = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple(""));
+			license.LicenseFileName = StringDecoder.Decode(StringDecoder.Decode(""));
 			// A name in the entry box takes precedence; the pasted license text is used only when
 			// the box is empty.
 			if (tAppKeyOrSerialOrFile.Text.Length > 0)
@@ -113,7 +120,7 @@ namespace App
 			}
 			else
 			{
-				MessageBox.Show(StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Specify a file name or load a license file directly")));
+				MessageBox.Show(StringDecoder.Decode(StringDecoder.Decode("Specify a file name or load a license file directly")));
 				return;
 			}
 			// Only a result of 7 counts as valid; any other result is used as an index into
@@ -121,7 +128,7 @@ namespace App
 			num = license.ValidateLicense(license.LicenseFileName, text);
 			if (num != 7)
 			{
-				rLicenseText.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("There was an error validating this license: ")) + license.ErrorDescription[num] + StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple(". Check that the file name you entered is correct..."));
+				rLicenseText.Text = StringDecoder.Decode(StringDecoder.Decode("There was an error validating this license: ")) + license.ErrorDescription[num] + StringDecoder.Decode(StringDecoder.Decode(". Check that the file name you entered is correct..."));
 				return;
 			}
 			// Machine info is loaded here so HardDisks is filled before the disk grid is rebuilt.
@@ -151,10 +158,10 @@ namespace App
 			tBindingCode.Text = license.BindCode;
 			switch (license.LicenseType)
 			{
-			case BRINOFEN.Eltalix.CALVOVEX.MXLicense.TypeOfLicense.HBD_LIC:
+			case BRINOFEN.Eltalix.CALVOVEX.MXLicense.TypeOfLicense.Bound:
 				rBHardware.Checked = true;
 				break;
-			case BRINOFEN.Eltalix.CALVOVEX.MXLicense.TypeOfLicense.FUL_LIC:
+			case BRINOFEN.Eltalix.CALVOVEX.MXLicense.TypeOfLicense.Customer:
 				rBCustomer.Checked = true;
 				break;
 			// Only the enum's default value maps to "Not bound"; any value not listed leaves the
@@ -168,7 +175,7 @@ namespace App
 			// license ending today gets no warning.
 			if (chkExpires.Checked && license.ExpirationDate < DateTime.Today)
 			{
-				MessageBox.Show(StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("This product has expired")));
+				MessageBox.Show(StringDecoder.Decode(StringDecoder.Decode("This product has expired")));
 			}
 			// With zero attributes the box stays unchecked, numFeatures keeps its old value and
 			// the features grid ends up empty.
@@ -195,17 +202,17 @@ namespace App
 			}
 			else
 			{
-				dExpiration.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple(""));
+				dExpiration.Text = StringDecoder.Decode(StringDecoder.Decode(""));
 			}
 		}
 
 		private void btnLoadLicense_Click(object sender, EventArgs e)
 		{
 			// Clearing the entry box makes Verify use the loaded text instead of a file name.
-			tAppKeyOrSerialOrFile.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple(""));
-			openFileDialog1.DefaultExt = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("lic"));
+			tAppKeyOrSerialOrFile.Text = StringDecoder.Decode(StringDecoder.Decode(""));
+			openFileDialog1.DefaultExt = StringDecoder.Decode(StringDecoder.Decode("lic"));
 			openFileDialog1.InitialDirectory = Application.StartupPath;
-			openFileDialog1.FileName = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("*.lic"));
+			openFileDialog1.FileName = StringDecoder.Decode(StringDecoder.Decode("*.lic"));
 			DialogResult dialogResult = openFileDialog1.ShowDialog(this);
 			if (dialogResult == DialogResult.OK)
 			{
@@ -221,7 +228,7 @@ namespace App
 				}
 				catch (Exception)
 				{
-					MessageBox.Show(StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Could not open selected file")));
+					MessageBox.Show(StringDecoder.Decode(StringDecoder.Decode("Could not open selected file")));
 				}
 			}
 		}
@@ -231,11 +238,11 @@ namespace App
 			bool flag = license.IsKeyValid(tAppKeyOrSerialOrFile.Text);
 			if (flag)
 			{
-				rLicenseText.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Key is Valid"));
+				rLicenseText.Text = StringDecoder.Decode(StringDecoder.Decode("Key is Valid"));
 			}
 			else
 			{
-				rLicenseText.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Key is Invalid"));
+				rLicenseText.Text = StringDecoder.Decode(StringDecoder.Decode("Key is Invalid"));
 			}
 		}
 
@@ -244,16 +251,19 @@ namespace App
 			bool flag = license.IsSerialValid(tAppKeyOrSerialOrFile.Text);
 			if (flag)
 			{
-				rLicenseText.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Serial Number is Valid"));
+				rLicenseText.Text = StringDecoder.Decode(StringDecoder.Decode("Serial Number is Valid"));
 			}
 			else
 			{
-				rLicenseText.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Serial Number is Invalid"));
+				rLicenseText.Text = StringDecoder.Decode(StringDecoder.Decode("Serial Number is Invalid"));
 			}
 		}
 
 		private void btnBind_Click(object sender, EventArgs e)
 		{
+			license.LicenseFileName = tAppKeyOrSerialOrFile.Text;
+			int num = license.CreateDynamicLicense();
+			rLicenseText.Text = num == 0 ? "The license file was re-issued, bound to this machine's disk." : license.ErrorDescription[num];
 		}
 
 		protected override void Dispose(bool disposing)
@@ -320,31 +330,31 @@ namespace App
 			SuspendLayout();
 			lAppKeyOrSerialOrFile.AutoSize = true;
 			lAppKeyOrSerialOrFile.Location = new Point(13, 17);
-			lAppKeyOrSerialOrFile.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("label1"));
+			lAppKeyOrSerialOrFile.Name = StringDecoder.Decode(StringDecoder.Decode("label1"));
 			lAppKeyOrSerialOrFile.Size = new Size(186, 13);
 			lAppKeyOrSerialOrFile.TabIndex = 0;
-			lAppKeyOrSerialOrFile.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Enter Key/Serial or License File Name"));
+			lAppKeyOrSerialOrFile.Text = StringDecoder.Decode(StringDecoder.Decode("Enter Key/Serial or License File Name"));
 			tAppKeyOrSerialOrFile.Location = new Point(201, 13);
-			tAppKeyOrSerialOrFile.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("tDataEntry"));
+			tAppKeyOrSerialOrFile.Name = StringDecoder.Decode(StringDecoder.Decode("tDataEntry"));
 			tAppKeyOrSerialOrFile.Size = new Size(190, 20);
 			tAppKeyOrSerialOrFile.TabIndex = 1;
 			btnLoadLicenseFromFile.Location = new Point(397, 10);
-			btnLoadLicenseFromFile.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("btnLoadFromFile"));
+			btnLoadLicenseFromFile.Name = StringDecoder.Decode(StringDecoder.Decode("btnLoadFromFile"));
 			btnLoadLicenseFromFile.Size = new Size(57, 23);
 			btnLoadLicenseFromFile.TabIndex = 2;
-			btnLoadLicenseFromFile.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("&Load"));
+			btnLoadLicenseFromFile.Text = StringDecoder.Decode(StringDecoder.Decode("&Load"));
 			btnLoadLicenseFromFile.UseVisualStyleBackColor = true;
 			btnLoadLicenseFromFile.Click += new EventHandler(btnLoadLicense_Click);
 			rLicenseText.Location = new Point(16, 40);
-			rLicenseText.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("rLicenseText"));
+			rLicenseText.Name = StringDecoder.Decode(StringDecoder.Decode("rLicenseText"));
 			rLicenseText.Size = new Size(375, 131);
 			rLicenseText.TabIndex = 3;
-			rLicenseText.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple(""));
+			rLicenseText.Text = StringDecoder.Decode(StringDecoder.Decode(""));
 			btnVerifyLicense.Location = new Point(458, 10);
-			btnVerifyLicense.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("btnVerifyLicense"));
+			btnVerifyLicense.Name = StringDecoder.Decode(StringDecoder.Decode("btnVerifyLicense"));
 			btnVerifyLicense.Size = new Size(57, 23);
 			btnVerifyLicense.TabIndex = 4;
-			btnVerifyLicense.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("&Verify"));
+			btnVerifyLicense.Text = StringDecoder.Decode(StringDecoder.Decode("&Verify"));
 			btnVerifyLicense.UseVisualStyleBackColor = true;
 			btnVerifyLicense.Click += new EventHandler(btnVerifyLicense_Click);
 			groupBox1.Controls.Add(tProductName);
@@ -360,149 +370,149 @@ namespace App
 			groupBox1.Controls.Add(label2);
 			groupBox1.Controls.Add(label3);
 			groupBox1.Location = new Point(16, 177);
-			groupBox1.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("groupBox1"));
+			groupBox1.Name = StringDecoder.Decode(StringDecoder.Decode("groupBox1"));
 			groupBox1.Size = new Size(375, 199);
 			groupBox1.TabIndex = 5;
 			groupBox1.TabStop = false;
-			groupBox1.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("License Data"));
+			groupBox1.Text = StringDecoder.Decode(StringDecoder.Decode("License Data"));
 			tProductName.Location = new Point(126, 80);
-			tProductName.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("tProductName"));
+			tProductName.Name = StringDecoder.Decode(StringDecoder.Decode("tProductName"));
 			tProductName.ReadOnly = true;
 			tProductName.Size = new Size(226, 20);
 			tProductName.TabIndex = 11;
 			label1.AutoSize = true;
 			label1.Location = new Point(19, 83);
-			label1.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("label2"));
+			label1.Name = StringDecoder.Decode(StringDecoder.Decode("label2"));
 			label1.Size = new Size(75, 13);
 			label1.TabIndex = 10;
-			label1.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Product Name"));
+			label1.Text = StringDecoder.Decode(StringDecoder.Decode("Product Name"));
 			dExpiration.Enabled = false;
 			dExpiration.Location = new Point(126, 111);
-			dExpiration.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("dExpiration"));
+			dExpiration.Name = StringDecoder.Decode(StringDecoder.Decode("dExpiration"));
 			dExpiration.Size = new Size(226, 20);
 			dExpiration.TabIndex = 5;
 			tBindingCode.Location = new Point(126, 165);
-			tBindingCode.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("tBindCode"));
+			tBindingCode.Name = StringDecoder.Decode(StringDecoder.Decode("tBindCode"));
 			tBindingCode.ReadOnly = true;
 			tBindingCode.Size = new Size(226, 20);
 			tBindingCode.TabIndex = 9;
 			tProductGUID.Location = new Point(126, 50);
-			tProductGUID.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("tProductGUID"));
+			tProductGUID.Name = StringDecoder.Decode(StringDecoder.Decode("tProductGUID"));
 			tProductGUID.ReadOnly = true;
 			tProductGUID.Size = new Size(226, 20);
 			tProductGUID.TabIndex = 4;
 			tCustomerCode.Location = new Point(126, 138);
-			tCustomerCode.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("tCustomerCode"));
+			tCustomerCode.Name = StringDecoder.Decode(StringDecoder.Decode("tCustomerCode"));
 			tCustomerCode.ReadOnly = true;
 			tCustomerCode.Size = new Size(226, 20);
 			tCustomerCode.TabIndex = 8;
 			tProductKey.Location = new Point(126, 23);
-			tProductKey.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("tProductKey"));
+			tProductKey.Name = StringDecoder.Decode(StringDecoder.Decode("tProductKey"));
 			tProductKey.ReadOnly = true;
 			tProductKey.Size = new Size(226, 20);
 			tProductKey.TabIndex = 3;
 			label6.AutoSize = true;
 			label6.Location = new Point(19, 169);
-			label6.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("label6"));
+			label6.Name = StringDecoder.Decode(StringDecoder.Decode("label6"));
 			label6.Size = new Size(70, 13);
 			label6.TabIndex = 4;
-			label6.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Binding Code"));
+			label6.Text = StringDecoder.Decode(StringDecoder.Decode("Binding Code"));
 			label9.AutoSize = true;
 			label9.Location = new Point(19, 114);
-			label9.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("label9"));
+			label9.Name = StringDecoder.Decode(StringDecoder.Decode("label9"));
 			label9.Size = new Size(79, 13);
 			label9.TabIndex = 2;
-			label9.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Expiration Date"));
+			label9.Text = StringDecoder.Decode(StringDecoder.Decode("Expiration Date"));
 			label5.AutoSize = true;
 			label5.Location = new Point(19, 142);
-			label5.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("label5"));
+			label5.Name = StringDecoder.Decode(StringDecoder.Decode("label5"));
 			label5.Size = new Size(82, 13);
 			label5.TabIndex = 3;
-			label5.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Customer e-Mail"));
+			label5.Text = StringDecoder.Decode(StringDecoder.Decode("Customer e-Mail"));
 			label2.AutoSize = true;
 			label2.Location = new Point(19, 53);
-			label2.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("label8"));
+			label2.Name = StringDecoder.Decode(StringDecoder.Decode("label8"));
 			label2.Size = new Size(74, 13);
 			label2.TabIndex = 1;
-			label2.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Product GUID"));
+			label2.Text = StringDecoder.Decode(StringDecoder.Decode("Product GUID"));
 			label3.AutoSize = true;
 			label3.Location = new Point(19, 26);
-			label3.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("label7"));
+			label3.Name = StringDecoder.Decode(StringDecoder.Decode("label7"));
 			label3.Size = new Size(65, 13);
 			label3.TabIndex = 0;
-			label3.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Product Key"));
+			label3.Text = StringDecoder.Decode(StringDecoder.Decode("Product Key"));
 			groupBox3.Controls.Add(rBNothing);
 			groupBox3.Controls.Add(rBHardware);
 			groupBox3.Controls.Add(rBCustomer);
 			groupBox3.Location = new Point(398, 36);
-			groupBox3.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("groupBox3"));
+			groupBox3.Name = StringDecoder.Decode(StringDecoder.Decode("groupBox3"));
 			groupBox3.Size = new Size(190, 100);
 			groupBox3.TabIndex = 7;
 			groupBox3.TabStop = false;
-			groupBox3.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Binding Data"));
+			groupBox3.Text = StringDecoder.Decode(StringDecoder.Decode("Binding Data"));
 			rBNothing.AutoSize = true;
 			rBNothing.Enabled = false;
 			rBNothing.Location = new Point(25, 68);
-			rBNothing.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("rBNothing"));
+			rBNothing.Name = StringDecoder.Decode(StringDecoder.Decode("rBNothing"));
 			rBNothing.Size = new Size(75, 17);
 			rBNothing.TabIndex = 2;
 			rBNothing.TabStop = true;
-			rBNothing.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Not bound"));
+			rBNothing.Text = StringDecoder.Decode(StringDecoder.Decode("Not bound"));
 			rBNothing.UseVisualStyleBackColor = true;
 			rBHardware.AutoSize = true;
 			rBHardware.Enabled = false;
 			rBHardware.Location = new Point(25, 44);
-			rBHardware.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("rBHardware"));
+			rBHardware.Name = StringDecoder.Decode(StringDecoder.Decode("rBHardware"));
 			rBHardware.Size = new Size(117, 17);
 			rBHardware.TabIndex = 1;
 			rBHardware.TabStop = true;
-			rBHardware.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Bound to Hardware"));
+			rBHardware.Text = StringDecoder.Decode(StringDecoder.Decode("Bound to Hardware"));
 			rBHardware.UseVisualStyleBackColor = true;
 			rBCustomer.AutoSize = true;
 			rBCustomer.Enabled = false;
 			rBCustomer.Location = new Point(25, 20);
-			rBCustomer.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("rBCustomer"));
+			rBCustomer.Name = StringDecoder.Decode(StringDecoder.Decode("rBCustomer"));
 			rBCustomer.Size = new Size(115, 17);
 			rBCustomer.TabIndex = 0;
 			rBCustomer.TabStop = true;
-			rBCustomer.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Bound to Customer"));
+			rBCustomer.Text = StringDecoder.Decode(StringDecoder.Decode("Bound to Customer"));
 			rBCustomer.UseVisualStyleBackColor = true;
 			groupBox4.Controls.Add(chkExpires);
 			groupBox4.Controls.Add(numFeatures);
 			groupBox4.Controls.Add(label7);
 			groupBox4.Controls.Add(chkHasFeatures);
 			groupBox4.Location = new Point(594, 36);
-			groupBox4.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("groupBox4"));
+			groupBox4.Name = StringDecoder.Decode(StringDecoder.Decode("groupBox4"));
 			groupBox4.Size = new Size(188, 100);
 			groupBox4.TabIndex = 8;
 			groupBox4.TabStop = false;
-			groupBox4.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Attributes"));
+			groupBox4.Text = StringDecoder.Decode(StringDecoder.Decode("Attributes"));
 			chkExpires.AutoSize = true;
 			chkExpires.Enabled = false;
 			chkExpires.Location = new Point(18, 68);
-			chkExpires.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("chkExpires"));
+			chkExpires.Name = StringDecoder.Decode(StringDecoder.Decode("chkExpires"));
 			chkExpires.Size = new Size(60, 17);
 			chkExpires.TabIndex = 3;
-			chkExpires.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Expires"));
+			chkExpires.Text = StringDecoder.Decode(StringDecoder.Decode("Expires"));
 			chkExpires.UseVisualStyleBackColor = true;
 			numFeatures.Enabled = false;
 			numFeatures.Location = new Point(117, 42);
-			numFeatures.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("numericUpDown1"));
+			numFeatures.Name = StringDecoder.Decode(StringDecoder.Decode("numericUpDown1"));
 			numFeatures.Size = new Size(45, 20);
 			numFeatures.TabIndex = 2;
 			label7.AutoSize = true;
 			label7.Location = new Point(18, 44);
-			label7.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("numFeatures"));
+			label7.Name = StringDecoder.Decode(StringDecoder.Decode("numFeatures"));
 			label7.Size = new Size(85, 13);
 			label7.TabIndex = 1;
-			label7.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Unique Features"));
+			label7.Text = StringDecoder.Decode(StringDecoder.Decode("Unique Features"));
 			chkHasFeatures.AutoSize = true;
 			chkHasFeatures.Enabled = false;
 			chkHasFeatures.Location = new Point(18, 20);
-			chkHasFeatures.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("chkHasFeatures"));
+			chkHasFeatures.Name = StringDecoder.Decode(StringDecoder.Decode("chkHasFeatures"));
 			chkHasFeatures.Size = new Size(89, 17);
 			chkHasFeatures.TabIndex = 0;
-			chkHasFeatures.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Has Features"));
+			chkHasFeatures.Text = StringDecoder.Decode(StringDecoder.Decode("Has Features"));
 			chkHasFeatures.UseVisualStyleBackColor = true;
 			FeaturesView.AllowUserToAddRows = false;
 			FeaturesView.AllowUserToDeleteRows = false;
@@ -513,29 +523,29 @@ namespace App
 			FeaturesView.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
 			FeaturesView.Columns.AddRange(cFeatures);
 			FeaturesView.Location = new Point(397, 142);
-			FeaturesView.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("dataGridView1"));
+			FeaturesView.Name = StringDecoder.Decode(StringDecoder.Decode("dataGridView1"));
 			FeaturesView.ReadOnly = true;
 			FeaturesView.RowHeadersVisible = false;
 			dataGridViewCellStyle2.BackColor = Color.Azure;
 			FeaturesView.RowsDefaultCellStyle = dataGridViewCellStyle2;
 			FeaturesView.Size = new Size(385, 112);
 			FeaturesView.TabIndex = 9;
-			cFeatures.HeaderText = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Features"));
-			cFeatures.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("cFeatures"));
+			cFeatures.HeaderText = StringDecoder.Decode(StringDecoder.Decode("Features"));
+			cFeatures.Name = StringDecoder.Decode(StringDecoder.Decode("cFeatures"));
 			cFeatures.ReadOnly = true;
-			openFileDialog1.FileName = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("openFileDialog1"));
+			openFileDialog1.FileName = StringDecoder.Decode(StringDecoder.Decode("openFileDialog1"));
 			btnVerifyKey.Location = new Point(519, 10);
-			btnVerifyKey.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("btnVerifyKey"));
+			btnVerifyKey.Name = StringDecoder.Decode(StringDecoder.Decode("btnVerifyKey"));
 			btnVerifyKey.Size = new Size(92, 23);
 			btnVerifyKey.TabIndex = 10;
-			btnVerifyKey.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Check &Key"));
+			btnVerifyKey.Text = StringDecoder.Decode(StringDecoder.Decode("Check &Key"));
 			btnVerifyKey.UseVisualStyleBackColor = true;
 			btnVerifyKey.Click += new EventHandler(btnVerifyKey_Click);
 			btnVerifySerial.Location = new Point(615, 10);
-			btnVerifySerial.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("btnVerifySerial"));
+			btnVerifySerial.Name = StringDecoder.Decode(StringDecoder.Decode("btnVerifySerial"));
 			btnVerifySerial.Size = new Size(92, 23);
 			btnVerifySerial.TabIndex = 11;
-			btnVerifySerial.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Check &Serial"));
+			btnVerifySerial.Text = StringDecoder.Decode(StringDecoder.Decode("Check &Serial"));
 			btnVerifySerial.UseVisualStyleBackColor = true;
 			btnVerifySerial.Click += new EventHandler(btnVerifySerial_Click);
 			HardDisksView.AllowUserToAddRows = false;
@@ -547,27 +557,27 @@ namespace App
 			HardDisksView.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
 			HardDisksView.Columns.AddRange(dataGridViewTextBoxColumn1, dataGridViewTextBoxColumn2, dataGridViewTextBoxColumn3);
 			HardDisksView.Location = new Point(397, 260);
-			HardDisksView.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("dataGridView2"));
+			HardDisksView.Name = StringDecoder.Decode(StringDecoder.Decode("dataGridView2"));
 			HardDisksView.ReadOnly = true;
 			HardDisksView.RowHeadersVisible = false;
 			dataGridViewCellStyle4.BackColor = Color.Azure;
 			HardDisksView.RowsDefaultCellStyle = dataGridViewCellStyle4;
 			HardDisksView.Size = new Size(385, 116);
 			HardDisksView.TabIndex = 12;
-			dataGridViewTextBoxColumn1.HeaderText = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Device"));
-			dataGridViewTextBoxColumn1.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("dataGridViewTextBoxColumn1"));
+			dataGridViewTextBoxColumn1.HeaderText = StringDecoder.Decode(StringDecoder.Decode("Device"));
+			dataGridViewTextBoxColumn1.Name = StringDecoder.Decode(StringDecoder.Decode("dataGridViewTextBoxColumn1"));
 			dataGridViewTextBoxColumn1.ReadOnly = true;
-			dataGridViewTextBoxColumn2.HeaderText = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Type"));
-			dataGridViewTextBoxColumn2.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Type"));
+			dataGridViewTextBoxColumn2.HeaderText = StringDecoder.Decode(StringDecoder.Decode("Type"));
+			dataGridViewTextBoxColumn2.Name = StringDecoder.Decode(StringDecoder.Decode("Type"));
 			dataGridViewTextBoxColumn2.ReadOnly = true;
-			dataGridViewTextBoxColumn3.HeaderText = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Serial"));
-			dataGridViewTextBoxColumn3.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("Serial"));
+			dataGridViewTextBoxColumn3.HeaderText = StringDecoder.Decode(StringDecoder.Decode("Serial"));
+			dataGridViewTextBoxColumn3.Name = StringDecoder.Decode(StringDecoder.Decode("Serial"));
 			dataGridViewTextBoxColumn3.ReadOnly = true;
 			btnBind.Location = new Point(711, 10);
-			btnBind.Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("btnBind"));
+			btnBind.Name = StringDecoder.Decode(StringDecoder.Decode("btnBind"));
 			btnBind.Size = new Size(69, 23);
 			btnBind.TabIndex = 13;
-			btnBind.Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("&Bind"));
+			btnBind.Text = StringDecoder.Decode(StringDecoder.Decode("&Bind"));
 			btnBind.UseVisualStyleBackColor = true;
 			btnBind.Click += new EventHandler(btnBind_Click);
 			AutoScaleDimensions = new SizeF(6f, 13f);
@@ -589,9 +599,9 @@ namespace App
 			FormBorderStyle = FormBorderStyle.FixedSingle;
 			MaximizeBox = false;
 			MinimizeBox = false;
-			Name = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("TestPRS"));
+			Name = StringDecoder.Decode(StringDecoder.Decode("TestPRS"));
 			StartPosition = FormStartPosition.CenterScreen;
-			Text = StringDecoder.DecodeString(StringUnscrambler.DecodeStringSimple("C# Test Program for Eltalix Personal Registration System"));
+			Text = StringDecoder.Decode(StringDecoder.Decode("C# Test Program for Eltalix Personal Registration System"));
 			groupBox1.ResumeLayout(false);
 			groupBox1.PerformLayout();
 			groupBox3.ResumeLayout(false);

@@ -30,7 +30,7 @@ namespace App.Browser
             RTPrivateKey.Text = this.license.PrivateKey;
             RTPublicKey.Text = this.license.PublicKey;
             bulkMode = false;
-            if (!this.productLicense.ProductFeatures[0].ToString().Contains(""))
+            if (this.productLicense.ProductFeatures.Count == 0 || !this.productLicense.ProductFeatures[0].ToString().Contains("Full"))
             {
                 button2.Enabled = false;
             }
@@ -435,21 +435,21 @@ namespace App.Browser
             // 
             this.viewDatabaseEntryToolStripMenuItem.Name = "viewDatabaseEntryToolStripMenuItem";
             this.viewDatabaseEntryToolStripMenuItem.Size = new System.Drawing.Size(169, 22);
-            this.viewDatabaseEntryToolStripMenuItem.Text = "View Software Key";
+            this.viewDatabaseEntryToolStripMenuItem.Text = "Make Software Key";
             this.viewDatabaseEntryToolStripMenuItem.Click += new System.EventHandler(this.viewDatabaseEntryToolStripMenuItem_Click);
             // 
             // makeSoftwareKeyToolStripMenuItem
             // 
             this.makeSoftwareKeyToolStripMenuItem.Name = "makeSoftwareKeyToolStripMenuItem";
             this.makeSoftwareKeyToolStripMenuItem.Size = new System.Drawing.Size(169, 22);
-            this.makeSoftwareKeyToolStripMenuItem.Text = "Validate Software Key";
+            this.makeSoftwareKeyToolStripMenuItem.Text = "Delete Software Key";
             this.makeSoftwareKeyToolStripMenuItem.Click += new System.EventHandler(this.deleteDatabaseEntryToolStripMenuItem_Click);
             // 
             // seeLicenseTextToolStripMenuItem
             // 
             this.seeLicenseTextToolStripMenuItem.Name = "seeLicenseTextToolStripMenuItem";
             this.seeLicenseTextToolStripMenuItem.Size = new System.Drawing.Size(169, 22);
-            this.seeLicenseTextToolStripMenuItem.Text = "Delete Software Key";
+            this.seeLicenseTextToolStripMenuItem.Text = "View Software Key";
             this.seeLicenseTextToolStripMenuItem.Click += new System.EventHandler(this.viewSoftwareKeyToolStripMenuItem_Click);
             // 
             // tabSoftwareKey
@@ -641,7 +641,7 @@ namespace App.Browser
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(92, 13);
             this.label18.TabIndex = 2;
-            this.label18.Text = "";
+            this.label18.Text = "product";
             // 
             // label19
             // 
@@ -651,7 +651,7 @@ namespace App.Browser
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(69, 13);
             this.label19.TabIndex = 8;
-            this.label19.Text = "";
+            this.label19.Text = "bind code";
             // 
             // TextBoxBindCode
             // 
@@ -807,7 +807,7 @@ namespace App.Browser
             this.labelValidationCaption.Name = "labelValidationCaption";
             this.labelValidationCaption.Size = new System.Drawing.Size(92, 13);
             this.labelValidationCaption.TabIndex = 44;
-            this.labelValidationCaption.Text = "";
+            this.labelValidationCaption.Text = "validation";
             // 
             // labelValidation
             // 
@@ -966,7 +966,7 @@ namespace App.Browser
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(53, 13);
             this.label23.TabIndex = 31;
-            this.label23.Text = "";
+            this.label23.Text = "customer";
             // 
             // TextBoxGuid2
             // 
@@ -984,7 +984,7 @@ namespace App.Browser
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(71, 13);
             this.label24.TabIndex = 29;
-            this.label24.Text = "";
+            this.label24.Text = "version";
             // 
             // textBox2
             // 
@@ -1002,7 +1002,7 @@ namespace App.Browser
             this.label25.Name = "label25";
             this.label25.Size = new System.Drawing.Size(72, 13);
             this.label25.TabIndex = 27;
-            this.label25.Text = "";
+            this.label25.Text = "description";
             // 
             // textBox1
             // 
@@ -1020,7 +1020,7 @@ namespace App.Browser
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(44, 13);
             this.label27.TabIndex = 25;
-            this.label27.Text = "";
+            this.label27.Text = "product";
             // 
             // textBoxLicenseCode
             // 
@@ -1038,7 +1038,7 @@ namespace App.Browser
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(61, 13);
             this.label28.TabIndex = 23;
-            this.label28.Text = "";
+            this.label28.Text = "license file";
             // 
             // MainSplitContainerBodyBrowse
             // 
@@ -1151,7 +1151,7 @@ namespace App.Browser
             this.tabGenerate.Name = "tabGenerate";
             this.tabGenerate.Size = new System.Drawing.Size(792, 574);
             this.tabGenerate.TabIndex = 2;
-            this.tabGenerate.Text = "";
+            this.tabGenerate.Text = "Generate";
             this.tabGenerate.UseVisualStyleBackColor = true;
             // 
             // panel17
@@ -1470,7 +1470,7 @@ namespace App.Browser
             // 
             this.BTNLoadKeys.BackColor = System.Drawing.Color.Transparent;
             this.BTNLoadKeys.BaseColor = System.Drawing.Color.Lime;
-            this.BTNLoadKeys.ButtonText = "";
+            this.BTNLoadKeys.ButtonText = "load keys";
             this.BTNLoadKeys.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.BTNLoadKeys.Image = global::MX.LMS.Properties.Resources.Save;
             this.BTNLoadKeys.Location = new System.Drawing.Point(266, 19);
@@ -1484,7 +1484,7 @@ namespace App.Browser
             // 
             this.NB2.BackColor = System.Drawing.Color.Transparent;
             this.NB2.BaseColor = System.Drawing.Color.CornflowerBlue;
-            this.NB2.ButtonText = "generate keys";
+            this.NB2.ButtonText = "generate public key";
             this.NB2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.NB2.Image = global::MX.LMS.Properties.Resources.decrypted;
             this.NB2.Location = new System.Drawing.Point(138, 19);
@@ -1498,7 +1498,7 @@ namespace App.Browser
             // 
             this.NB1.BackColor = System.Drawing.Color.Transparent;
             this.NB1.BaseColor = System.Drawing.Color.CornflowerBlue;
-            this.NB1.ButtonText = "generate keys";
+            this.NB1.ButtonText = "generate private key";
             this.NB1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.NB1.Image = global::MX.LMS.Properties.Resources.encrypted;
             this.NB1.Location = new System.Drawing.Point(10, 19);
@@ -1539,7 +1539,7 @@ namespace App.Browser
             // 
             this.BTNS.BackColor = System.Drawing.Color.Transparent;
             this.BTNS.BaseColor = System.Drawing.Color.Red;
-            this.BTNS.ButtonText = "make";
+            this.BTNS.ButtonText = "save license";
             this.BTNS.Image = global::MX.LMS.Properties.Resources.Save;
             this.BTNS.Location = new System.Drawing.Point(121, 16);
             this.BTNS.Name = "BTNS";
@@ -1552,7 +1552,7 @@ namespace App.Browser
             // 
             this.BTNO.BackColor = System.Drawing.Color.Transparent;
             this.BTNO.BaseColor = System.Drawing.Color.MidnightBlue;
-            this.BTNO.ButtonText = "new";
+            this.BTNO.ButtonText = "make license";
             this.BTNO.Image = global::MX.LMS.Properties.Resources.contact_new;
             this.BTNO.Location = new System.Drawing.Point(29, 16);
             this.BTNO.Name = "BTNO";
@@ -1579,7 +1579,7 @@ namespace App.Browser
             // 
             this.button5.BackColor = System.Drawing.Color.Transparent;
             this.button5.BaseColor = System.Drawing.Color.DeepSkyBlue;
-            this.button5.ButtonText = "save as text";
+            this.button5.ButtonText = "open file";
             this.button5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.button5.Image = global::MX.LMS.Properties.Resources.Save;
             this.button5.Location = new System.Drawing.Point(26, 59);
@@ -1607,7 +1607,7 @@ namespace App.Browser
             // 
             this.button3.BackColor = System.Drawing.Color.Transparent;
             this.button3.BaseColor = System.Drawing.Color.DeepSkyBlue;
-            this.button3.ButtonText = "open file";
+            this.button3.ButtonText = "validate";
             this.button3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.button3.Image = global::MX.LMS.Properties.Resources.contact_new;
             this.button3.Location = new System.Drawing.Point(26, 13);
@@ -1663,7 +1663,7 @@ namespace App.Browser
             // 
             this.BTNVD2.BackColor = System.Drawing.Color.Transparent;
             this.BTNVD2.BaseColor = System.Drawing.Color.DeepSkyBlue;
-            this.BTNVD2.ButtonText = "general";
+            this.BTNVD2.ButtonText = "search";
             this.BTNVD2.Image = global::MX.LMS.Properties.Resources.Product24;
             this.BTNVD2.Location = new System.Drawing.Point(507, 21);
             this.BTNVD2.Name = "BTNVD2";
@@ -1908,7 +1908,7 @@ namespace App.Browser
 
         private void ShowLimitReachedMessage()
         {
-            MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show("The license limit of this edition is reached: no license can be made or deleted.", "License limit", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
 
         private void ClearBrowseFields()
@@ -1971,7 +1971,7 @@ namespace App.Browser
             {
                 SqlCeDataReader reader;
                 SqlCeCommand command = new SqlCeCommand();
-                command.CommandText = "";
+                command.CommandText = "SELECT COUNT(*) FROM Licenses";
                 command.CommandType = CommandType.Text;
                 command.Connection = connection;
                 connection.Open();
@@ -1996,7 +1996,7 @@ namespace App.Browser
                 MessageBox.Show(ex.Message);
                 if (logger != null)
                 {
-                    logger.WriteEntry("" + ex.Message);
+                    logger.WriteEntry("Counting licenses: " + ex.Message);
                 }
             }
             finally
@@ -2013,7 +2013,7 @@ namespace App.Browser
             {
                 SqlCeDataReader reader;
                 SqlCeCommand command = new SqlCeCommand();
-                command.CommandText = "";
+                command.CommandText = "SELECT ID, Name FROM Products ORDER BY Name";
                 command.CommandType = CommandType.Text;
                 command.Connection = connection;
                 connection.Open();
@@ -2023,7 +2023,7 @@ namespace App.Browser
                     COMB2.Items.Clear();
                     while (reader.Read())
                     {
-                        COMB2.Items.Add(reader[1].ToString() + "" + reader[0].ToString() + "");
+                        COMB2.Items.Add(reader[1].ToString() + " [ID:" + reader[0].ToString() + "]");
                     }
                 }
             }
@@ -2032,7 +2032,7 @@ namespace App.Browser
                 MessageBox.Show(ex.Message);
                 if (logger != null)
                 {
-                    logger.WriteEntry("" + ex.Message);
+                    logger.WriteEntry("Loading products: " + ex.Message);
                 }
             }
             finally
@@ -2048,7 +2048,7 @@ namespace App.Browser
             {
                 SqlCeDataReader reader;
                 SqlCeCommand command = new SqlCeCommand();
-                command.CommandText = "";
+                command.CommandText = "SELECT ID, Name FROM Customers ORDER BY Name";
                 command.CommandType = CommandType.Text;
                 command.Connection = connection;
                 connection.Open();
@@ -2058,7 +2058,7 @@ namespace App.Browser
                     COMB3.Items.Clear();
                     while (reader.Read())
                     {
-                        COMB3.Items.Add(reader[1].ToString() + "" + reader[0].ToString() + "");
+                        COMB3.Items.Add(reader[1].ToString() + " [ID:" + reader[0].ToString() + "]");
                     }
                 }
             }
@@ -2066,7 +2066,7 @@ namespace App.Browser
             {
                 if (logger != null)
                 {
-                    logger.WriteEntry("" + ex.Message);
+                    logger.WriteEntry("Loading customers: " + ex.Message);
                 }
                 MessageBox.Show(ex.Message);
             }
@@ -2078,10 +2078,10 @@ namespace App.Browser
 
         private void LoadLicenseRecords()
         {
-            string query = "";
-            query += "";
-            query += "";
-            query += "";
+            string query = "SELECT L.ID, L.ProductID, L.CustomerID, P.Name AS Product, C.Name AS Customer, L.FileName, L.Code ";
+            query += "FROM Licenses L INNER JOIN Products P ON L.ProductID = P.ID ";
+            query += "LEFT OUTER JOIN Customers C ON L.CustomerID = C.ID ";
+            query += "ORDER BY L.ID";
             try
             {
                 SqlCeConnection connection = new SqlCeConnection(AppSettings.Default.CALVOVEXConnectionString);
@@ -2104,7 +2104,7 @@ namespace App.Browser
             {
                 if (logger != null)
                 {
-                    logger.WriteEntry("" + ex.Message);
+                    logger.WriteEntry("Loading licenses: " + ex.Message);
                 }
                 MessageBox.Show(ex.Message);
             }
@@ -2124,23 +2124,23 @@ namespace App.Browser
 
         private void btnSaveKeys_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show("", "", MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.No)
+            if (MessageBox.Show("Save the private and the public key to the key file, replacing the keys saved there?", "Save keys", MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.No)
             {
                 return;
             }
             switch (license.SaveLicenseKeys())
             {
                 case 0:
-                    MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("The keys were saved to the key file.", "Save keys", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     break;
                 case 1:
-                    MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show("No key file is set.", "Save keys", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     break;
                 case 2:
-                    MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show("Generate the private and the public key first.", "Save keys", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     break;
                 default:
-                    MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show("The keys could not be written to the key file.", "Save keys", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     break;
             }
         }
@@ -2150,15 +2150,15 @@ namespace App.Browser
             switch (license.LoadLicenseKeys())
             {
                 case 0:
-                    MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("The keys were loaded from the key file.", "Load keys", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     RTPrivateKey.Text = license.PrivateKey;
                     RTPublicKey.Text = license.PublicKey;
                     return;
                 case 1:
-                    MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show("No key file is set.", "Load keys", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
             }
-            MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show("The key file could not be read.", "Load keys", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
 
         private void tabControl_SelectedIndexChanged(object sender, EventArgs e)
@@ -2192,11 +2192,11 @@ namespace App.Browser
                     return;
                 }
                 productId = COMB2.Text;
-                start = productId.IndexOf("") + 4;
+                start = productId.IndexOf("[ID:") + 4;
                 length = COMB2.Text.Length - start - 1;
                 productId = Convert.ToInt32(COMB2.Text.Substring(start, length)).ToString();
                 SqlCeConnection connection = new SqlCeConnection(AppSettings.Default.CALVOVEXConnectionString);
-                SqlCeCommand productCommand = new SqlCeCommand("" + productId, connection);
+                SqlCeCommand productCommand = new SqlCeCommand("SELECT * FROM Products WHERE ID = " + productId, connection);
                 SqlCeDataAdapter productAdapter = new SqlCeDataAdapter();
                 productAdapter.SelectCommand = productCommand;
                 DataTable productTable = new DataTable();
@@ -2206,7 +2206,7 @@ namespace App.Browser
                 productSource.DataSource = productTable;
                 DataSet productSet = new DataSet();
                 productSet.Tables.Add(productTable);
-                SqlCeCommand attributeCommand = new SqlCeCommand("" + productId, connection);
+                SqlCeCommand attributeCommand = new SqlCeCommand("SELECT * FROM ProductAttributes WHERE ProductID = " + productId, connection);
                 SqlCeDataAdapter attributeAdapter = new SqlCeDataAdapter();
                 attributeAdapter.SelectCommand = attributeCommand;
                 DataTable attributeTable = new DataTable();
@@ -2237,7 +2237,7 @@ namespace App.Browser
             {
                 if (logger != null)
                 {
-                    logger.WriteEntry("" + ex.Message);
+                    logger.WriteEntry("Loading product: " + ex.Message);
                 }
                 MessageBox.Show(ex.Message);
             }
@@ -2281,14 +2281,14 @@ namespace App.Browser
                 return;
             }
             customerId = COMB3.Text;
-            start = customerId.IndexOf("") + 4;
+            start = customerId.IndexOf("[ID:") + 4;
             length = COMB3.Text.Length - start - 1;
             customerId = COMB3.Text.Substring(start, length);
             try
             {
                 SqlCeDataReader reader;
                 SqlCeCommand command = new SqlCeCommand();
-                command.CommandText = "" + Convert.ToInt32(customerId);
+                command.CommandText = "SELECT * FROM Customers WHERE ID = " + Convert.ToInt32(customerId);
                 command.CommandType = CommandType.Text;
                 command.Connection = connection;
                 connection.Open();
@@ -2303,7 +2303,7 @@ namespace App.Browser
             {
                 if (logger != null)
                 {
-                    logger.WriteEntry("" + ex.Message);
+                    logger.WriteEntry("Loading customer: " + ex.Message);
                 }
                 MessageBox.Show(ex.Message);
             }
@@ -2320,46 +2320,46 @@ namespace App.Browser
             int result = 0;
             if (COMB2.Text.Length <= 0)
             {
-                MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Choose a product.", "Make Key", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             if (RBDemoKey.Checked && COMB3.Text.Length <= 0)
             {
-                MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("A time restricted demo key needs a customer.", "Make Key", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             if (RBDemoKey.Checked && TextBoxCustomerCode.Text.Length <= 0)
             {
-                MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("The customer has no customer code.", "Make Key", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             if (RBTemporaryKey.Checked && TextBoxBindCode.Text.Length <= 0)
             {
-                MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("A temporary key needs the hardware bind code.", "Make Key", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             if (license.PrivateKey.Length <= 0 || license.PublicKey.Length <= 0)
             {
-                MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Generate or load the private and the public key first (Setup tab).", "Make Key", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             if (DGV1.Rows[0].Cells[4].Value.ToString().Length <= 0)
             {
-                MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("The product has no GUID.", "Make Key", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             if (DGV1.Rows[0].Cells[5].Value.ToString().Length <= 0)
             {
-                MessageBox.Show(TextTransform.TransformAndIntern("Ôėț͝Ќԉؕܝࠍऔਂ୕\u0C0DജงདဃᄊሂገᐏᔟᘏᜍᡈᤃᨉᬀᰗᵃḌἎ—ⅿ∶⌼\u242A┾♺✸⡸⤡⨷⬹ⰽⴷ\u2E72⼚〵ㄶ㉠㍭㐜㔧㘯㜨㠻㤢㩪㭥㰧㴫㸣㼯䀧䅚䈞䍍䑎䕔䙞䝌䡛䥃䨖䭚䱆䴓乗何偙兛刎卙呄啎嘊坙塚奈婂子屇嵗市彘恏慪戾据摹敷晿杺桬楲橲欵池浼渲潢灱煹牫猭瑭甫発睻硧祷穣筷簤絈繧罸"), "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(TextTransform.TransformAndIntern("Ôėț͝Ќԉؕܝࠍऔਂ୕\u0C0DജงདဃᄊሂገᐏᔟᘏᜍᡈᤃᨉᬀᰗᵃḌἎ—ⅿ∶⌼\u242A┾♺✸⡸⤡⨷⬹ⰽⴷ\u2E72⼚〵ㄶ㉠㍭㐜㔧㘯㜨㠻㤢㩪㭥㰧㴫㸣㼯䀧䅚䈞䍍䑎䕔䙞䝌䡛䥃䨖䭚䱆䴓乗何偙兛刎卙呄啎嘊坙塚奈婂子屇嵗市彘恏慪戾据摹敷晿杺桬楲橲欵池浼渲潢灱煹牫猭瑭甫発睻硧祷穣筷簤絈繧罸"), "Make Key", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            if (productLicense.ProductFeatures[0].ToString().Contains("") && IsLicenseLimitReached())
+            if (productLicense.ProductFeatures.Count == 0 || (productLicense.ProductFeatures[0].ToString().Contains("Trial") && IsLicenseLimitReached()))
             {
                 ShowLimitReachedMessage();
                 return;
             }
             string productName = COMB2.Items[COMB2.SelectedIndex].ToString();
-            productName = productName.Substring(0, productName.IndexOf("") - 1);
+            productName = productName.Substring(0, productName.IndexOf("[ID:") - 1);
             license.ProductName = productName;
             license.GUID = DGV1.Rows[0].Cells[4].Value.ToString();
             license.KEY = DGV1.Rows[0].Cells[5].Value.ToString();
@@ -2382,15 +2382,15 @@ namespace App.Browser
             license.BindCode = TextBoxBindCode.Text.Length > 0 ? TextBoxBindCode.Text : "";
             if (RBRegularKey.Checked)
             {
-                license.LicenseType = MXLicense.TypeOfLicense.Regular;
+                license.LicenseType = MXLicense.TypeOfLicense.Generic;
             }
             else if (RBDemoKey.Checked)
             {
-                license.LicenseType = MXLicense.TypeOfLicense.Demo;
+                license.LicenseType = MXLicense.TypeOfLicense.Customer;
             }
             else if (RBTemporaryKey.Checked)
             {
-                license.LicenseType = MXLicense.TypeOfLicense.Temporary;
+                license.LicenseType = MXLicense.TypeOfLicense.Bound;
             }
             license.MakeLicenseText();
             attributeCount = DGV2.Rows.Count;
@@ -2407,16 +2407,16 @@ namespace App.Browser
                     RTLExpandedLicenseData.Text = license.LicenseData;
                     return;
                 }
-                MessageBox.Show(license.ErrorDescription[result], "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(license.ErrorDescription[result], "Make Key", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 if (logger != null)
                 {
-                    logger.WriteEntry("" + license.ErrorDescription[result]);
+                    logger.WriteEntry("Making license: " + license.ErrorDescription[result]);
                 }
                 return;
             }
             if (UPD.Value <= 0)
             {
-                MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("Choose how many licenses to generate.", "Generate", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 bulkMode = false;
                 return;
             }
@@ -2426,14 +2426,14 @@ namespace App.Browser
                 result = license.MakeLicense();
                 if (result != 0)
                 {
-                    MessageBox.Show(license.ErrorDescription[result], "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(license.ErrorDescription[result], "Generate", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     if (logger != null)
                     {
-                        logger.WriteEntry("" + license.ErrorDescription[result]);
+                        logger.WriteEntry("Generating licenses: " + license.ErrorDescription[result]);
                     }
                     return;
                 }
-                RTBGeneratedLicenses.Text = RTBGeneratedLicenses.Text + license.LicenseData + "";
+                RTBGeneratedLicenses.Text = RTBGeneratedLicenses.Text + license.LicenseData + "\n";
                 progressBar.Value = (index + 1) * 100 / (int)UPD.Value;
                 license.GUID = Guid.NewGuid().ToString();
                 license.KEY = license.MakeGenericKey(license.GUID);
@@ -2456,7 +2456,7 @@ namespace App.Browser
             int length = 0;
             if (RTLExpandedLicenseData.Text.Length <= 0)
             {
-                MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("Make the license first.", "Save license", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
             backupDB.DefaultExt = "";
@@ -2469,7 +2469,7 @@ namespace App.Browser
             error = license.SaveNamedLicense(backupDB.FileName);
             if (error.Length > 0)
             {
-                MessageBox.Show("" + error, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("The license file could not be saved: " + error, "Save license", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             SqlCeConnection connection = new SqlCeConnection(AppSettings.Default.CALVOVEXConnectionString);
@@ -2478,17 +2478,17 @@ namespace App.Browser
                 if (COMB3.Text.Length > 0)
                 {
                     customerId = COMB3.Text;
-                    start = customerId.IndexOf("") + 4;
+                    start = customerId.IndexOf("[ID:") + 4;
                     length = COMB3.Text.Length - start - 1;
                     customerId = Convert.ToInt32(COMB3.Text.Substring(start, length)).ToString();
                 }
                 else
                 {
-                    customerId = "";
+                    customerId = "NULL";
                 }
                 SqlCeCommand command = new SqlCeCommand();
                 connection.Open();
-                command.CommandText = "" + DGV1.Rows[0].Cells[0].Value.ToString() + "" + customerId + "" + EscapeSql(backupDB.FileName) + "";
+                command.CommandText = "INSERT INTO Licenses (ProductID, CustomerID, FileName, Code, LicenseData, PrivateKey) VALUES (" + DGV1.Rows[0].Cells[0].Value.ToString() + ", " + customerId + ", '" + EscapeSql(backupDB.FileName) + "', '";
                 if (RBTemporaryKey.Checked)
                 {
                     command.CommandText += EscapeSql(TextBoxBindCode.Text);
@@ -2501,11 +2501,11 @@ namespace App.Browser
                 {
                     command.CommandText += "";
                 }
-                command.CommandText = command.CommandText + "" + EscapeSql(license.LicenseData) + "" + EscapeSql(license.PrivateKey) + "";
+                command.CommandText = command.CommandText + "', '" + EscapeSql(license.LicenseData) + "', '" + EscapeSql(license.PrivateKey) + "')";
                 command.CommandType = CommandType.Text;
                 command.Connection = connection;
                 command.ExecuteNonQuery();
-                command.CommandText = "";
+                command.CommandText = "SELECT @@IDENTITY";
                 object identity = command.ExecuteScalar();
                 int recordId = Convert.ToInt32(identity);
                 TextBoxGuid.Text = recordId.ToString();
@@ -2515,7 +2515,7 @@ namespace App.Browser
                 MessageBox.Show(ex.Message);
                 if (logger != null)
                 {
-                    logger.WriteEntry("" + ex.Message);
+                    logger.WriteEntry("Saving license: " + ex.Message);
                 }
                 return;
             }
@@ -2523,7 +2523,7 @@ namespace App.Browser
             {
                 connection.Close();
             }
-            MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("The license was saved to its file and to the database.", "Save license", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         private void deleteDatabaseEntryToolStripMenuItem_Click(object sender, EventArgs e)
@@ -2535,7 +2535,7 @@ namespace App.Browser
             {
                 return;
             }
-            if (productLicense.ProductFeatures[0].ToString().Contains("") && IsLicenseLimitReached())
+            if (productLicense.ProductFeatures.Count == 0 || (productLicense.ProductFeatures[0].ToString().Contains("Trial") && IsLicenseLimitReached()))
             {
                 ShowLimitReachedMessage();
                 return;
@@ -2543,7 +2543,7 @@ namespace App.Browser
             rowIndex = DGV.CurrentRow.Index;
             recordId = (int)DGV.Rows[rowIndex].Cells[0].Value;
             fileName = DGV.Rows[rowIndex].Cells[5].Value.ToString();
-            if (MessageBox.Show("" + fileName + "", "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation) != DialogResult.Yes)
+            if (MessageBox.Show("Delete the license " + fileName + " from the database, and its file?", "Delete license", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation) != DialogResult.Yes)
             {
                 return;
             }
@@ -2552,7 +2552,7 @@ namespace App.Browser
             {
                 SqlCeCommand command = new SqlCeCommand();
                 connection.Open();
-                command.CommandText = "" + recordId.ToString();
+                command.CommandText = "DELETE FROM Licenses WHERE ID = " + recordId.ToString();
                 command.CommandType = CommandType.Text;
                 command.Connection = connection;
                 command.ExecuteNonQuery();
@@ -2560,10 +2560,10 @@ namespace App.Browser
             }
             catch (Exception ex)
             {
-                MessageBox.Show("" + ex.Message + "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("The license could not be deleted: " + ex.Message + "", "Delete license", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 if (logger != null)
                 {
-                    logger.WriteEntry("" + ex.Message);
+                    logger.WriteEntry("Deleting license: " + ex.Message);
                 }
             }
             finally
@@ -2590,7 +2590,7 @@ namespace App.Browser
             {
                 SqlCeDataReader reader;
                 SqlCeCommand command = new SqlCeCommand();
-                command.CommandText = "" + DGV.Rows[DGV.CurrentRow.Index].Cells[0].Value.ToString();
+                command.CommandText = "SELECT * FROM Licenses WHERE ID = " + DGV.Rows[DGV.CurrentRow.Index].Cells[0].Value.ToString();
                 command.CommandType = CommandType.Text;
                 command.Connection = connection;
                 connection.Open();
@@ -2603,11 +2603,11 @@ namespace App.Browser
                     if (result == ValidLicense)
                     {
                         labelValidation.ForeColor = Color.RoyalBlue;
-                        labelValidation.Text = "";
+                        labelValidation.Text = "The license is valid.";
                         RTLicenseText2.Text = license.License;
                         try
                         {
-                            command.CommandText = "" + EscapeSql(license.GUID) + "";
+                            command.CommandText = "SELECT * FROM Products WHERE GUID = '" + EscapeSql(license.GUID) + "'";
                             command.CommandType = CommandType.Text;
                             command.Connection = connection;
                             reader = command.ExecuteReader();
@@ -2618,9 +2618,9 @@ namespace App.Browser
                                 textBox2.Text = reader[2].ToString();
                                 TextBoxGuid2.Text = reader[3].ToString();
                             }
-                            if (license.LicenseType == MXLicense.TypeOfLicense.Demo)
+                            if (license.LicenseType == MXLicense.TypeOfLicense.Customer)
                             {
-                                command.CommandText = "" + EscapeSql(license.CustomerCode) + "";
+                                command.CommandText = "SELECT * FROM Customers WHERE CustomerCode = '" + EscapeSql(license.CustomerCode) + "'";
                                 command.CommandType = CommandType.Text;
                                 command.Connection = connection;
                                 reader = command.ExecuteReader();
@@ -2660,14 +2660,14 @@ namespace App.Browser
                         {
                             if (logger != null)
                             {
-                                logger.WriteEntry("" + ex.Message);
+                                logger.WriteEntry("Browsing license: " + ex.Message);
                             }
                         }
                     }
                     else
                     {
                         labelValidation.ForeColor = Color.Red;
-                        labelValidation.Text = "";
+                        labelValidation.Text = "The license is not valid.";
                         RTLicenseText2.Text = license.ErrorDescription[result];
                     }
                 }
@@ -2680,7 +2680,7 @@ namespace App.Browser
             {
                 if (logger != null)
                 {
-                    logger.WriteEntry("" + ex.Message);
+                    logger.WriteEntry("Browsing license: " + ex.Message);
                 }
                 MessageBox.Show(ex.Message);
             }
@@ -2707,7 +2707,7 @@ namespace App.Browser
                 if (result == ValidLicense)
                 {
                     labelValidation.ForeColor = Color.RoyalBlue;
-                    labelValidation.Text = "";
+                    labelValidation.Text = "The license is valid.";
                     RTLicenseText2.Text = license.License;
                     if (license.KEY == productLicense.KEY)
                     {
@@ -2736,7 +2736,7 @@ namespace App.Browser
                     }
                     try
                     {
-                        command.CommandText = "" + EscapeSql(license.GUID) + "";
+                        command.CommandText = "SELECT * FROM Products WHERE GUID = '" + EscapeSql(license.GUID) + "'";
                         command.CommandType = CommandType.Text;
                         command.Connection = connection;
                         reader = command.ExecuteReader();
@@ -2747,9 +2747,9 @@ namespace App.Browser
                             textBox2.Text = reader[2].ToString();
                             TextBoxGuid2.Text = reader[3].ToString();
                         }
-                        if (license.LicenseType == MXLicense.TypeOfLicense.Demo)
+                        if (license.LicenseType == MXLicense.TypeOfLicense.Customer)
                         {
-                            command.CommandText = "" + EscapeSql(license.CustomerCode) + "";
+                            command.CommandText = "SELECT * FROM Customers WHERE CustomerCode = '" + EscapeSql(license.CustomerCode) + "'";
                             command.CommandType = CommandType.Text;
                             command.Connection = connection;
                             reader = command.ExecuteReader();
@@ -2765,14 +2765,14 @@ namespace App.Browser
                     {
                         if (logger != null)
                         {
-                            logger.WriteEntry("" + ex.Message);
+                            logger.WriteEntry("Validating license: " + ex.Message);
                         }
                     }
                 }
                 else
                 {
                     labelValidation.ForeColor = Color.Red;
-                    labelValidation.Text = "";
+                    labelValidation.Text = "The license is not valid.";
                     RTLicenseText2.Text = license.ErrorDescription[result];
                 }
             }
@@ -2819,10 +2819,10 @@ namespace App.Browser
             }
             catch (Exception ex)
             {
-                MessageBox.Show("");
+                MessageBox.Show("The license file could not be opened.");
                 if (logger != null)
                 {
-                    logger.WriteEntry("" + ex.Message);
+                    logger.WriteEntry("Opening license file: " + ex.Message);
                 }
             }
         }
@@ -2853,7 +2853,7 @@ namespace App.Browser
             try
             {
                 SqlCeConnection connection = new SqlCeConnection(AppSettings.Default.CALVOVEXConnectionString);
-                SqlCeCommand command = new SqlCeCommand("" + Convert.ToInt32(recordId), connection);
+                SqlCeCommand command = new SqlCeCommand("SELECT ID, ProductID, FileName, Code FROM Licenses WHERE ProductID = " + Convert.ToInt32(recordId), connection);
                 SqlCeDataAdapter adapter = new SqlCeDataAdapter();
                 adapter.SelectCommand = command;
                 DataTable table = new DataTable();
@@ -2872,7 +2872,7 @@ namespace App.Browser
             {
                 if (logger != null)
                 {
-                    logger.WriteEntry("" + ex.Message);
+                    logger.WriteEntry("Loading product licenses: " + ex.Message);
                 }
                 MessageBox.Show(ex.Message);
             }
@@ -2898,7 +2898,7 @@ namespace App.Browser
                 }
                 if (tbbind.Text.Length <= 0 && TBguid.Text.Length <= 0)
                 {
-                    MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Question);
+                    MessageBox.Show("Enter a GUID or a bind code to search for.", "Search", MessageBoxButtons.OK, MessageBoxIcon.Question);
                     return;
                 }
                 bindCode = tbbind.Text;
@@ -2906,11 +2906,11 @@ namespace App.Browser
                 byGuid = bindCode.Length <= 0;
                 if (byGuid)
                 {
-                    query = "" + EscapeSql(guid) + "";
+                    query = "SELECT * FROM Products WHERE GUID = '" + EscapeSql(guid) + "'";
                 }
                 else
                 {
-                    query = "" + EscapeSql(bindCode) + "";
+                    query = "SELECT * FROM Products WHERE ID IN (SELECT ProductID FROM Licenses WHERE Code = '" + EscapeSql(bindCode) + "')";
                 }
                 SqlCeConnection connection = new SqlCeConnection(AppSettings.Default.CALVOVEXConnectionString);
                 SqlCeCommand mainCommand = new SqlCeCommand(query, connection);
@@ -2924,7 +2924,7 @@ namespace App.Browser
                 DataSet mainSet = new DataSet();
                 mainSet.Tables.Add(mainTable);
                 DataGridViewMain.DataSource = mainSource;
-                SqlCeCommand relatedCommand = new SqlCeCommand("" + DataGridViewMain.Rows[0].Cells[0].Value.ToString(), connection);
+                SqlCeCommand relatedCommand = new SqlCeCommand("SELECT ID, ProductID, FileName, Code FROM Licenses WHERE ProductID = " + DataGridViewMain.Rows[0].Cells[0].Value.ToString(), connection);
                 SqlCeDataAdapter relatedAdapter = new SqlCeDataAdapter();
                 relatedAdapter.SelectCommand = relatedCommand;
                 DataTable relatedTable = new DataTable();
@@ -2943,9 +2943,9 @@ namespace App.Browser
             {
                 if (logger != null)
                 {
-                    logger.WriteEntry("" + ex.Message);
+                    logger.WriteEntry("Searching: " + ex.Message);
                 }
-                MessageBox.Show("");
+                MessageBox.Show("No product was found for this GUID or bind code.");
             }
         }
 

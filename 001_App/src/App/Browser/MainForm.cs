@@ -40,7 +40,7 @@ namespace App.Browser
         private static MXLicense _rsKey = new MXLicense();
         private static MXLicense _rsLicense = new MXLicense();
         private static readonly string pKey = "YOUR-PRODUCT-KEY";
-        private int _n = _rsKey.SetKeyFileName("");
+        private int _n = _rsKey.SetKeyFileName(AppDomain.CurrentDomain.BaseDirectory + "LicenseManager.key");
         private int _n3 = _rsKey.LoadLicenseKeys();
         private bool _lValid = true;
         public string keyFileName = "";
@@ -49,7 +49,7 @@ namespace App.Browser
         {
             Instance = this;
             keyFileName = "";
-            AppContext = new FileLogger("");
+            AppContext = new FileLogger(AppDomain.CurrentDomain.BaseDirectory + "LicenseManager.log");
             AppContext.Open();
             AppContext.WriteEntry("");
             InitializeComponent();
@@ -64,7 +64,7 @@ namespace App.Browser
         private void CheckValidity()
         {
             var n = 0;
-            string caption = "";
+            string caption = "License Manager";
             n = _rsLicense.ValidateLicense(AppDomain.CurrentDomain.BaseDirectory + "MXLicense.dll", pKey);
             if (n == 7)
             {
@@ -93,10 +93,10 @@ namespace App.Browser
             else
             {
                 _rsLicense.Trial = false;
-                caption += "Registered";
+                caption += " - Registered";
                 _rsLicense.GetMachineInfo();
                 var type = _rsLicense.LicenseType;
-                if (type == MXLicense.TypeOfLicense.LicenseTypeSingleUser && _rsLicense.ComputerName != _rsLicense.BindCode)
+                if (type == MXLicense.TypeOfLicense.Bound && _rsLicense.ComputerName != _rsLicense.BindCode)
                 {
                     var importantWarning = "The registered name is changed on this computer.";
                     MessageBox.Show(importantWarning, "Registration",

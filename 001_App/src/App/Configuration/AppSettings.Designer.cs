@@ -18,7 +18,7 @@ namespace App.Configuration {
         [global::System.Configuration.DefaultSettingValueAttribute("Data Source=|datadirectory|Database\\MX_PRS.sdf")]
         public string CALVOVEXConnectionString {
             get {
-                return ((string)(this[""]));
+                return ((string)(this["CALVOVEXConnectionString"]));
             }
         }
     }

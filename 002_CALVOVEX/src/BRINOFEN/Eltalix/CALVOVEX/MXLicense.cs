@@ -18,10 +18,18 @@ namespace BRINOFEN.Eltalix.CALVOVEX
 
         public string[] ErrorDescription = new string[]
         {
+            "The license was made.",
+            "The license has no GUID.",
+            "The private key is missing.",
+            "The public key is missing.",
+            "The license has no product key.",
+            "There is no license text or license file to work on.",
+            "The license signature does not match: the license was changed.",
+            "The license is valid.",
+            "", "", "", "",
+            "No hard disk of the kind needed was found to bind the license to.",
             "", "", "", "", "", "",
-            "", "", "", "", "", "",
-            "", "", "", "", "", "",
-            "", ""
+            "The license could not be read: the file is missing or the data is damaged."
         };
 
         private string LICENSEFILENAME = "";
@@ -367,7 +375,7 @@ namespace BRINOFEN.Eltalix.CALVOVEX
         ** Creating dynamic license
         */
 
-        private int CreateDynamicLicense()
+        public int CreateDynamicLicense()
         {
             int InitCode = 0;
             
@@ -407,10 +415,13 @@ namespace BRINOFEN.Eltalix.CALVOVEX
             MakeLicenseText();
 
             InsertNumberOfAttributes(Attributes);
+            foreach (object feature in ProductFeatures)
+                InsertAttribute(feature.ToString());
 
+            GeneratePrivateKey();
             InitCode = MakeLicense();
 
-            if (InitCode != 7)
+            if (InitCode != 0)
             {
                 return InitCode;
             }
@@ -420,6 +431,19 @@ namespace BRINOFEN.Eltalix.CALVOVEX
             }
 
             return InitCode;
+        }
+
+        /*
+        ** Making the product key of a product GUID
+        */
+
+        public string MakeGenericKey(string guid)
+        {
+            SHA1Managed Sha1 = new SHA1Managed();
+            byte[] Hash = Sha1.ComputeHash(Encoding.ASCII.GetBytes(guid.ToUpperInvariant()));
+            string Hex = BitConverter.ToString(Hash).Replace("-", "");
+            return Hex.Substring(0, 5) + "-" + Hex.Substring(5, 5) + "-" + Hex.Substring(10, 5) + "-"
+                   + Hex.Substring(15, 5) + "-" + Hex.Substring(20, 5);
         }
 
         /*
@@ -477,7 +501,7 @@ namespace BRINOFEN.Eltalix.CALVOVEX
             else
             {
                 License += StringDecoder.Decode("MŚȢ");
-                License += "";
+                License += StringDecoder.Decode("3ĲȢ");
             }
             License += KEY + StringDecoder.Decode("\"");
 
