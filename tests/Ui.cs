@@ -69,9 +69,9 @@ namespace Tests
             return (T)type.GetField(name, Private).GetValue(target is Type ? null : target);
         }
 
-        public static void Click(object target, string handler)
+        public static void Click(object target, string handler, EventArgs args = null)
         {
-            target.GetType().GetMethod(handler, Private).Invoke(target, new object[] { null, EventArgs.Empty });
+            target.GetType().GetMethod(handler, Private).Invoke(target, new object[] { null, args ?? EventArgs.Empty });
         }
 
         public static string TempFile(string name)

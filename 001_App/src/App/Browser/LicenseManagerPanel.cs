@@ -2644,7 +2644,7 @@ namespace App.Browser
                             }
                             else
                             {
-                                DateTimePickerExpires2.Value = DateTime.MaxValue;
+                                DateTimePickerExpires2.Value = DateTimePicker.MaximumDateTime;
                             }
                             if (license.Attributes > 0)
                             {
