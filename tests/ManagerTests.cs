@@ -249,6 +249,7 @@ namespace Tests
             AddProduct("Ledger", null);
             Navigate("_navigateBarButtonLicense");
             Page<TabControl>("tabControl").SelectedIndex = 2;
+            Assert.Equal(new[] { "Make the license first." }, Ui.Run(() => Ui.Click(page, "btnSaveSDB_Click")));
             Assert.Equal(new[] { "Choose a product." }, Ui.Run(() => Ui.Click(page, "btnMakeLicense_Click")));
 
             Page<ComboBox>("COMB2").SelectedIndex = 0;
@@ -318,6 +319,10 @@ namespace Tests
 
             tabs.SelectedIndex = 1;
             list.CurrentCell = list.Rows[0].Cells[3];
+            Edition();
+            Assert.Equal(new[] { "The license limit of this edition is reached: no license can be made or deleted." },
+                Ui.Run(() => Ui.Click(page, "deleteDatabaseEntryToolStripMenuItem_Click")));
+            Edition("Trial Edition", "10");
             Assert.Single(Ui.Run(() => Ui.Click(page, "deleteDatabaseEntryToolStripMenuItem_Click"), DialogResult.No));
             Assert.True(File.Exists(path));
             var shown = Ui.Run(() => Ui.Click(page, "deleteDatabaseEntryToolStripMenuItem_Click"), DialogResult.Yes);
@@ -381,6 +386,30 @@ namespace Tests
             products.CurrentCell = products.Rows[0].Cells[1];
             Ui.Click(page, "DataGridViewMain_CellClick", new DataGridViewCellEventArgs(1, 0));
             Assert.Equal("DISK-9", Page<DataGridView>("DataGridViewTablePurge").Rows[0].Cells[3].Value);
+        }
+
+        [Fact]
+        public void CopyAndPasteButtonsGoThroughTheClipboard()
+        {
+            Navigate("_navigateBarButtonLicense");
+            Page<TextBox>("TextBox37").Text = "the-guid";
+            Page<TextBox>("textBox45").Text = "the-key";
+            Ui.Click(page, "BTNPasteFromClipboard2_Click");
+            Ui.Click(page, "paste4GUID_Click");
+            Assert.Equal("the-guid", Page<TextBox>("TBguid").Text);
+            Ui.Click(page, "button21_Click");
+            Ui.Click(page, "paste4bindCode_Click");
+            Assert.Equal("the-key", Page<TextBox>("tbbind").Text);
+            Ui.Click(page, "btnPasteLicenseText_Click");
+            Assert.Equal("the-key", Page<RichTextBox>("RTBLicenseText").Text);
+            Page<RichTextBox>("RTBLicenseText").Text = "licence text";
+            Ui.Click(page, "btnCopyLicenseText_Click");
+            Ui.Click(page, "btnPasteGenerated_Click");
+            Assert.Equal("licence text", Page<RichTextBox>("RTBGeneratedLicenses").Text);
+            Page<RichTextBox>("RTBGeneratedLicenses").Text = "generated";
+            Ui.Click(page, "btnCopyGenerated_Click");
+            Ui.Click(page, "btnPasteLicenseText_Click");
+            Assert.Equal("generated", Page<RichTextBox>("RTBLicenseText").Text);
         }
 
         [Fact]
