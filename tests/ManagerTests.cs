@@ -139,6 +139,19 @@ namespace Tests
         }
 
         [Fact]
+        public void NavigationOptionsToggleTheCollapsedBarsScreen()
+        {
+            NavigationOptionsPanel options = Ui.Get<NavigationOptionsPanel>(form, "_navigatorPanel");
+            NavigateBar bar = Ui.Get<NavigateBar>(form, "_navigateBar");
+            Ui.Click(options, "btnShowCollapsibleScreenContainer_Click");
+            Assert.True(bar.IsCollapsedMode);
+            Ui.Click(options, "btnShowCollapsibleScreenParent_Click");
+            Assert.True(bar.IsCollapsibleScreenShowNow);
+            Ui.Click(options, "btnShowCollapsibleScreenParent_Click");
+            Assert.False(bar.IsCollapsibleScreenShowNow);
+        }
+
+        [Fact]
         public void ActionsPageShowsTheProgramsLicenceState()
         {
             Navigate("_navigateBarButtonActions");
@@ -251,6 +264,10 @@ namespace Tests
             Page<TabControl>("tabControl").SelectedIndex = 2;
             Assert.Equal(new[] { "Make the license first." }, Ui.Run(() => Ui.Click(page, "btnSaveSDB_Click")));
             Assert.Equal(new[] { "Choose a product." }, Ui.Run(() => Ui.Click(page, "btnMakeLicense_Click")));
+            Ui.Click(page, "btnGeneratePrivateKey_Click");
+            Ui.Click(page, "btnGeneratePublicKey_Click");
+            Page<ComboBox>("COMB2").Text = "Ledger";
+            Assert.Equal(new[] { "Choose a product." }, Ui.Run(() => Ui.Click(page, "btnMakeLicense_Click")));
 
             Page<ComboBox>("COMB2").SelectedIndex = 0;
             Page<RadioButton>("RBDemoKey").Checked = true;
@@ -314,18 +331,19 @@ namespace Tests
             Assert.Equal("ACME-7", Page<TextBox>("TB36").Text);
             Assert.Equal("Reports", Page<DataGridView>("DGVBrowse").Rows[0].Cells[0].Value);
 
-            Ui.Click(page, "viewDatabaseEntryToolStripMenuItem_Click");
+            Action<string> choose = text => Page<ContextMenuStrip>("ContextMenuForBrowsing").Items.Cast<ToolStripItem>().Single(i => i.Text == text).PerformClick();
+            choose("Make Software Key");
             Assert.Equal(2, tabs.SelectedIndex);
 
             tabs.SelectedIndex = 1;
             list.CurrentCell = list.Rows[0].Cells[3];
             Edition();
             Assert.Equal(new[] { "The license limit of this edition is reached: no license can be made or deleted." },
-                Ui.Run(() => Ui.Click(page, "deleteDatabaseEntryToolStripMenuItem_Click")));
+                Ui.Run(() => choose("Delete Software Key")));
             Edition("Trial Edition", "10");
-            Assert.Single(Ui.Run(() => Ui.Click(page, "deleteDatabaseEntryToolStripMenuItem_Click"), DialogResult.No));
+            Assert.Single(Ui.Run(() => choose("Delete Software Key"), DialogResult.No));
             Assert.True(File.Exists(path));
-            var shown = Ui.Run(() => Ui.Click(page, "deleteDatabaseEntryToolStripMenuItem_Click"), DialogResult.Yes);
+            var shown = Ui.Run(() => choose("Delete Software Key"), DialogResult.Yes);
             Assert.Equal("Delete the license " + path + " from the database, and its file?", shown[0]);
             Assert.False(File.Exists(path));
             Assert.Equal(0, list.Rows.Count);

@@ -2318,7 +2318,7 @@ namespace App.Browser
             int attributeCount = 0;
             int index = 0;
             int result = 0;
-            if (COMB2.Text.Length <= 0)
+            if (COMB2.Text.Length <= 0 || COMB2.SelectedIndex < 0 || DGV1.Rows.Count <= 0)
             {
                 MessageBox.Show("Choose a product.", "Make Key", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;

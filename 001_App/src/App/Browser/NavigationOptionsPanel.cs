@@ -103,11 +103,12 @@ namespace App.Browser
         {
             if (navigateBar1.IsCollapsedMode)
             {
-                if (!navigateBar1.IsCollapsibleScreenShowNow)
+                bool shown = navigateBar1.IsCollapsibleScreenShowNow;
+                if (!shown)
                     navigateBar1.ShowCollapseScreen();
 
                 System.Threading.Thread.Sleep(4);
-                if (navigateBar1.IsCollapsibleScreenShowNow)
+                if (shown)
                     navigateBar1.HideCollapseScreen();
             }
         }
