@@ -461,8 +461,7 @@ namespace BRINOFEN.Eltalix.CALVOVEX
         */
         public void InsertNumberOfAttributes(int Num)
         {
-            int nNum = Num;
-            if (nNum <= 0)
+            if (Num <= 0)
             {
                 License += StringDecoder.Decode("2Ģ");
                 return;
@@ -577,8 +576,8 @@ namespace BRINOFEN.Eltalix.CALVOVEX
 
             LicenseData = LicenseData + StringDecoder.Decode("\"") + PublicKey;
 
-            Cryptex decryptor = new Cryptex();
-            DynamicLicenseData = decryptor.Encrypt(LicenseData);
+            Cryptex encryptor = new Cryptex();
+            DynamicLicenseData = encryptor.Encrypt(LicenseData);
 
             LicenseData = DynamicLicenseData;
 
