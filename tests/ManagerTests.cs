@@ -24,7 +24,7 @@ namespace Tests
             Ui.ResetDatabase();
             form = new MainForm();
             form.Show();
-            page = form.ProductPage;
+            page = form.LicensePage;
         }
 
         public void Dispose()
@@ -55,7 +55,7 @@ namespace Tests
         private DataRow AddProduct(string name, DateTime? expiry, params string[] attributes)
         {
             Navigate("_navigateBarButtonProduct");
-            LicenseEditor editor = form.CustomerPage;
+            LicenseEditor editor = form.ProductPage;
             DataGridView products = Ui.Get<DataGridView>(editor, "DGVProducts");
             DataTable table = (DataTable)products.DataSource;
             DataRow row = table.NewRow();
@@ -84,9 +84,9 @@ namespace Tests
         private void AddCustomer(string name, string code)
         {
             Navigate("_navigateBarButtonCustomer");
-            DataTable table = (DataTable)Ui.Get<DataGridView>(form.ToolsPage, "DGVCustomers").DataSource;
+            DataTable table = (DataTable)Ui.Get<DataGridView>(form.CustomerPage, "DGVCustomers").DataSource;
             table.Rows.Add(DBNull.Value, name, code);
-            Ui.Click(form.ToolsPage, "btnSaveCustomers_Click");
+            Ui.Click(form.CustomerPage, "btnSaveCustomers_Click");
         }
 
         // Make Key: product, type and customer chosen in the combos, then the licence made.
@@ -130,12 +130,12 @@ namespace Tests
             Assert.True(page.Parent.Visible);
             Assert.False(form.AboutPage.Parent.Visible);
             Navigate("_navigateBarButtonProduct");
-            Assert.True(form.CustomerPage.Parent.Visible);
+            Assert.True(form.ProductPage.Parent.Visible);
             Navigate("_navigateBarButtonCustomer");
-            Assert.True(form.ToolsPage.Parent.Visible);
+            Assert.True(form.CustomerPage.Parent.Visible);
             Navigate("_navigateBarButtonActions");
             Assert.True(form.ActivationPage.Parent.Visible);
-            Assert.False(form.ToolsPage.Parent.Visible);
+            Assert.False(form.CustomerPage.Parent.Visible);
         }
 
         [Fact]
@@ -180,11 +180,11 @@ namespace Tests
             Assert.Equal(36, guid.Length);
             Assert.Equal(new MXLicense().MakeGenericKey(guid), ledger["ProductKey"]);
 
-            DataTable products = (DataTable)Ui.Get<DataGridView>(form.CustomerPage, "DGVProducts").DataSource;
+            DataTable products = (DataTable)Ui.Get<DataGridView>(form.ProductPage, "DGVProducts").DataSource;
             products.Rows.Cast<DataRow>().Single(r => r["Name"].Equals("Payroll"))["Name"] = "Payroll Plus";
             products.Rows.Cast<DataRow>().Single(r => r["Name"].Equals("Ledger"))["ProductKey"] = "";
-            Ui.Click(form.CustomerPage, "btnSaveProducts_Click");
-            products = (DataTable)Ui.Get<DataGridView>(form.CustomerPage, "DGVProducts").DataSource;
+            Ui.Click(form.ProductPage, "btnSaveProducts_Click");
+            products = (DataTable)Ui.Get<DataGridView>(form.ProductPage, "DGVProducts").DataSource;
             Assert.Equal(ledger["ProductKey"], products.Rows.Cast<DataRow>().Single(r => r["Name"].Equals("Ledger"))["ProductKey"]);
 
             Navigate("_navigateBarButtonLicense");
@@ -198,9 +198,9 @@ namespace Tests
             Assert.Equal(new object[] { "Reports", "Export" }, attributes.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value));
 
             Navigate("_navigateBarButtonProduct");
-            products = (DataTable)Ui.Get<DataGridView>(form.CustomerPage, "DGVProducts").DataSource;
+            products = (DataTable)Ui.Get<DataGridView>(form.ProductPage, "DGVProducts").DataSource;
             products.Rows.Cast<DataRow>().Single(r => r["Name"].Equals("Ledger")).Delete();
-            Ui.Click(form.CustomerPage, "btnSaveProducts_Click");
+            Ui.Click(form.ProductPage, "btnSaveProducts_Click");
             Navigate("_navigateBarButtonLicense");
             Page<TabControl>("tabControl").SelectedIndex = 0;
             Page<TabControl>("tabControl").SelectedIndex = 2;
@@ -212,10 +212,10 @@ namespace Tests
         {
             AddCustomer("Acme Ltd", "ACME-7");
             AddCustomer("Globex", "GLOBEX-1");
-            DataTable customers = (DataTable)Ui.Get<DataGridView>(form.ToolsPage, "DGVCustomers").DataSource;
+            DataTable customers = (DataTable)Ui.Get<DataGridView>(form.CustomerPage, "DGVCustomers").DataSource;
             customers.Rows.Cast<DataRow>().Single(r => r["Name"].Equals("Acme Ltd"))["CustomerCode"] = "ACME-8";
             customers.Rows.Cast<DataRow>().Single(r => r["Name"].Equals("Globex")).Delete();
-            Ui.Click(form.ToolsPage, "btnSaveCustomers_Click");
+            Ui.Click(form.CustomerPage, "btnSaveCustomers_Click");
 
             Navigate("_navigateBarButtonLicense");
             Page<TabControl>("tabControl").SelectedIndex = 2;

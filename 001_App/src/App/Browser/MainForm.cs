@@ -15,9 +15,9 @@ namespace App.Browser
     public class MainForm : Form
     {
         private ContainerControl _panelNavigator;
+        private ContainerControl _panelLicense;
         private ContainerControl _panelProduct;
         private ContainerControl _panelCustomer;
-        private ContainerControl _panelTools;
         private ContainerControl _panelHelp;
         private ContainerControl _panelActivation;
         private NavigationOptionsPanel _navigatorPanel;
@@ -28,20 +28,20 @@ namespace App.Browser
         private NavigateBarButton _navigateBarButtonHelp;
         private NavigateBarButton _navigateBarButtonActions;
         private MTSplitter MtSplitter;
-        public LicenseManagerPanel ProductPage;
-        public LicenseEditor CustomerPage;
-        public RecordsPanel ToolsPage;
+        public LicenseManagerPanel LicensePage;
+        public LicenseEditor ProductPage;
+        public RecordsPanel CustomerPage;
         public BrowserPanel AboutPage;
         public SettingsPanel ActivationPage;
-        public FileLogger AppContext;
+        public FileLogger Logger;
         public static Form Instance;
         private IContainer components;
         private Panel panelMain;
         private static MXLicense _rsKey = new MXLicense();
         private static MXLicense _rsLicense = new MXLicense();
         private static readonly string pKey = "YOUR-PRODUCT-KEY";
-        private int _n = _rsKey.SetKeyFileName(AppDomain.CurrentDomain.BaseDirectory + "LicenseManager.key");
-        private int _n3 = _rsKey.LoadLicenseKeys();
+        private int _setKeyFileResult = _rsKey.SetKeyFileName(AppDomain.CurrentDomain.BaseDirectory + "LicenseManager.key");
+        private int _loadKeysResult = _rsKey.LoadLicenseKeys();
         private bool _lValid = true;
         public string keyFileName = "";
 
@@ -49,9 +49,9 @@ namespace App.Browser
         {
             Instance = this;
             keyFileName = "";
-            AppContext = new FileLogger(AppDomain.CurrentDomain.BaseDirectory + "LicenseManager.log");
-            AppContext.Open();
-            AppContext.WriteEntry("");
+            Logger = new FileLogger(AppDomain.CurrentDomain.BaseDirectory + "LicenseManager.log");
+            Logger.Open();
+            Logger.WriteEntry("");
             InitializeComponent();
             CheckValidity();
             BuildNavigation();
@@ -114,11 +114,18 @@ namespace App.Browser
 
         public void HideAllPages()
         {
+            _panelLicense.Visible = false;
             _panelProduct.Visible = false;
             _panelCustomer.Visible = false;
-            _panelTools.Visible = false;
             _panelHelp.Visible = false;
             _panelActivation.Visible = false;
+        }
+
+        public void ShowLicensePage()
+        {
+            HideAllPages();
+            _panelLicense.Visible = true;
+            _panelLicense.BringToFront();
         }
 
         public void ShowProductPage()
@@ -126,13 +133,6 @@ namespace App.Browser
             HideAllPages();
             _panelProduct.Visible = true;
             _panelProduct.BringToFront();
-        }
-
-        public void ShowCustomerPage()
-        {
-            HideAllPages();
-            _panelCustomer.Visible = true;
-            _panelCustomer.BringToFront();
         }
 
         public void ShowHelpPage()
@@ -151,7 +151,7 @@ namespace App.Browser
 
         public void BuildNavigation()
         {
-            AppContext.WriteEntry("");
+            Logger.WriteEntry("");
             // Navigator
             _navigateBar = new NavigateBar(Environment.CurrentDirectory + @"\NavigatorStyles\xpLayout.xml");
             _navigateBar.Dock = DockStyle.Left;
@@ -165,7 +165,7 @@ namespace App.Browser
             _navigateBar.HandleCreated += _navigateBar_HandleCreated;
             _navigateBar.RightToLeftChanged += _navigateBar_RightToLeftChanged;
             _navigateBar.Width = 150;
-            AppContext.WriteEntry("");
+            Logger.WriteEntry("");
             // Button Product
             _navigateBarButtonProduct = new NavigateBarButton("Product", Resources.Product24);
             _navigateBarButtonProduct.RelatedControl = new Label();
@@ -226,7 +226,7 @@ namespace App.Browser
             _navigateBar.NavigateBarButtons.Add(_navigateBarButtonCustomer);
             _navigateBar.NavigateBarButtons.Add(_navigateBarButtonLicense);
             _navigateBar.NavigateBarButtons.Add(_navigateBarButtonHelp);
-            AppContext.WriteEntry("");
+            Logger.WriteEntry("");
             // MTSplitter
             MtSplitter = new MTSplitter();
             MtSplitter.Size = new Size(7, 100);
@@ -240,32 +240,32 @@ namespace App.Browser
             _panelNavigator.Controls.Add(_navigatorPanel);
             _panelNavigator.Dock = DockStyle.Right;
             _panelNavigator.Visible = false;
-            AppContext.WriteEntry("");
-            // Product Panel
-            ProductPage = new LicenseManagerPanel(_rsKey, _rsLicense);
-            ProductPage.SetLogger(AppContext);
+            Logger.WriteEntry("");
+            // License Panel
+            LicensePage = new LicenseManagerPanel(_rsKey, _rsLicense);
+            LicensePage.SetLogger(Logger);
+            LicensePage.Dock = DockStyle.Fill;
+            _panelLicense = new ContainerControl();
+            _panelLicense.Width = LicensePage.Width;
+            _panelLicense.Controls.Add(LicensePage);
+            _panelLicense.Dock = DockStyle.Fill;
+            _panelLicense.Visible = false;
+            ProductPage = new LicenseEditor(_rsKey);
+            ProductPage.SetLogger(Logger);
             ProductPage.Dock = DockStyle.Fill;
             _panelProduct = new ContainerControl();
             _panelProduct.Width = ProductPage.Width;
             _panelProduct.Controls.Add(ProductPage);
             _panelProduct.Dock = DockStyle.Fill;
             _panelProduct.Visible = false;
-            CustomerPage = new LicenseEditor(_rsKey);
-            CustomerPage.SetLogger(AppContext);
+            CustomerPage = new RecordsPanel();
+            CustomerPage.SetStatusLog(Logger);
             CustomerPage.Dock = DockStyle.Fill;
             _panelCustomer = new ContainerControl();
             _panelCustomer.Width = CustomerPage.Width;
             _panelCustomer.Controls.Add(CustomerPage);
             _panelCustomer.Dock = DockStyle.Fill;
             _panelCustomer.Visible = false;
-            ToolsPage = new RecordsPanel();
-            ToolsPage.SetStatusLog(AppContext);
-            ToolsPage.Dock = DockStyle.Fill;
-            _panelTools = new ContainerControl();
-            _panelTools.Width = ToolsPage.Width;
-            _panelTools.Controls.Add(ToolsPage);
-            _panelTools.Dock = DockStyle.Fill;
-            _panelTools.Visible = false;
             AboutPage = new BrowserPanel();
             AboutPage.Dock = DockStyle.Fill;
             _panelHelp = new ContainerControl();
@@ -286,14 +286,14 @@ namespace App.Browser
                 MtSplitter,
                 _navigateBar,
                 _panelNavigator,
+                _panelLicense,
                 _panelProduct,
                 _panelCustomer,
-                _panelTools,
                 _panelHelp,
                 _panelActivation
             });
             HideAllPages();
-            AppContext.WriteEntry("");
+            Logger.WriteEntry("");
         }
 
         private void _navigateBar_RightToLeftChanged(object sender, EventArgs e)
@@ -342,14 +342,14 @@ namespace App.Browser
         private void _navigateBarButtonCustomer_OnNavigateBarButtonSelected(NavigateBarButtonEventArgs e)
         {
             HideAllPages();
-            _panelTools.Visible = true;
-            _panelTools.BringToFront();
+            _panelCustomer.Visible = true;
+            _panelCustomer.BringToFront();
         }
 
         private void _navigateBarButtonLicense_OnNavigateBarButtonSelected(NavigateBarButtonEventArgs e)
         {
             HideAllPages();
-            ShowProductPage();
+            ShowLicensePage();
         }
 
         private void _navigateBarButtonHelp_OnNavigateBarButtonSelected(NavigateBarButtonEventArgs e)
@@ -367,8 +367,8 @@ namespace App.Browser
         private void _navigateBarButtonProduct_OnNavigateBarButtonSelected(NavigateBarButtonEventArgs e)
         {
             HideAllPages();
-            _panelCustomer.Visible = true;
-            _panelCustomer.BringToFront();
+            _panelProduct.Visible = true;
+            _panelProduct.BringToFront();
         }
 
         private void _navigateBar_OnNavigateBarDisplayedButtonCountChanged()
@@ -379,9 +379,9 @@ namespace App.Browser
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (AppContext != null)
+            if (Logger != null)
             {
-                AppContext.CloseLog();
+                Logger.CloseLog();
             }
         }
 
