@@ -327,7 +327,7 @@ namespace Tests
             Assert.Equal("The license is valid.", Page<Label>("labelValidation").Text);
             Assert.Equal(path, Page<TextBox>("textBoxLicenseCode").Text);
             Assert.Equal("Ledger", Page<TextBox>("textBox1").Text);
-            Assert.Equal("Acme Ltd", Page<TextBox>("rice").Text);
+            Assert.Equal("Acme Ltd", Page<TextBox>("textBoxCustomerName").Text);
             Assert.Equal("ACME-7", Page<TextBox>("TB36").Text);
             Assert.Equal("Reports", Page<DataGridView>("DGVBrowse").Rows[0].Cells[0].Value);
 
@@ -412,7 +412,7 @@ namespace Tests
             Navigate("_navigateBarButtonLicense");
             Page<TextBox>("TextBox37").Text = "the-guid";
             Page<TextBox>("textBox45").Text = "the-key";
-            Ui.Click(page, "BTNPasteFromClipboard2_Click");
+            Ui.Click(page, "BTNCopyGuid_Click");
             Ui.Click(page, "paste4GUID_Click");
             Assert.Equal("the-guid", Page<TextBox>("TBguid").Text);
             Ui.Click(page, "button21_Click");

@@ -81,9 +81,9 @@ namespace App.Browser
             this.tabSql = new System.Windows.Forms.TabPage();
             this.DGV = new System.Windows.Forms.DataGridView();
             this.ContextMenuForBrowsing = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.viewDatabaseEntryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.makeSoftwareKeyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.seeLicenseTextToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.deleteSoftwareKeyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.viewSoftwareKeyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tabSoftwareKey = new System.Windows.Forms.TabPage();
             this.MainSplitContainerBody = new System.Windows.Forms.SplitContainer();
             this.MainSplitContainerHead = new System.Windows.Forms.SplitContainer();
@@ -126,7 +126,7 @@ namespace App.Browser
             this.Label13 = new System.Windows.Forms.Label();
             this.TB36 = new System.Windows.Forms.TextBox();
             this.label12 = new System.Windows.Forms.Label();
-            this.rice = new System.Windows.Forms.TextBox();
+            this.textBoxCustomerName = new System.Windows.Forms.TextBox();
             this.label23 = new System.Windows.Forms.Label();
             this.TextBoxGuid2 = new System.Windows.Forms.TextBox();
             this.label24 = new System.Windows.Forms.Label();
@@ -165,8 +165,8 @@ namespace App.Browser
             this.tbbind = new System.Windows.Forms.TextBox();
             this.label42 = new System.Windows.Forms.Label();
             this.label41 = new System.Windows.Forms.Label();
-            this.backupDB = new System.Windows.Forms.SaveFileDialog();
-            this.restoreDB = new System.Windows.Forms.OpenFileDialog();
+            this.saveLicenseDialog = new System.Windows.Forms.SaveFileDialog();
+            this.openLicenseDialog = new System.Windows.Forms.OpenFileDialog();
             this.reportTableAdapter = new App.Caching.ReportTableAdapter();
             this.recordTableAdapter = new App.Caching.RecordTableAdapter();
             this.recordTableAdapter2 = new App.Caching.RecordTableAdapter2();
@@ -193,7 +193,7 @@ namespace App.Browser
             this.BTNVD2 = new ActionButton();
             this.button21 = new System.Windows.Forms.Button();
             this.TTHELP2 = new System.Windows.Forms.ToolTip(this.components);
-            this.BTNPasteFromClipboard2 = new System.Windows.Forms.Button();
+            this.BTNCopyGuid = new System.Windows.Forms.Button();
             this.PanelFatherOfAll.SuspendLayout();
             this.panel13.SuspendLayout();
             this.panel3.SuspendLayout();
@@ -425,32 +425,32 @@ namespace App.Browser
             // ContextMenuForBrowsing
             // 
             this.ContextMenuForBrowsing.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.viewDatabaseEntryToolStripMenuItem,
             this.makeSoftwareKeyToolStripMenuItem,
-            this.seeLicenseTextToolStripMenuItem});
+            this.deleteSoftwareKeyToolStripMenuItem,
+            this.viewSoftwareKeyToolStripMenuItem});
             this.ContextMenuForBrowsing.Name = "ContextMenuForBrowsing";
             this.ContextMenuForBrowsing.Size = new System.Drawing.Size(170, 70);
-            // 
-            // viewDatabaseEntryToolStripMenuItem
-            // 
-            this.viewDatabaseEntryToolStripMenuItem.Name = "viewDatabaseEntryToolStripMenuItem";
-            this.viewDatabaseEntryToolStripMenuItem.Size = new System.Drawing.Size(169, 22);
-            this.viewDatabaseEntryToolStripMenuItem.Text = "Make Software Key";
-            this.viewDatabaseEntryToolStripMenuItem.Click += new System.EventHandler(this.viewDatabaseEntryToolStripMenuItem_Click);
             // 
             // makeSoftwareKeyToolStripMenuItem
             // 
             this.makeSoftwareKeyToolStripMenuItem.Name = "makeSoftwareKeyToolStripMenuItem";
             this.makeSoftwareKeyToolStripMenuItem.Size = new System.Drawing.Size(169, 22);
-            this.makeSoftwareKeyToolStripMenuItem.Text = "Delete Software Key";
-            this.makeSoftwareKeyToolStripMenuItem.Click += new System.EventHandler(this.deleteDatabaseEntryToolStripMenuItem_Click);
+            this.makeSoftwareKeyToolStripMenuItem.Text = "Make Software Key";
+            this.makeSoftwareKeyToolStripMenuItem.Click += new System.EventHandler(this.makeSoftwareKeyToolStripMenuItem_Click);
             // 
-            // seeLicenseTextToolStripMenuItem
+            // deleteSoftwareKeyToolStripMenuItem
             // 
-            this.seeLicenseTextToolStripMenuItem.Name = "seeLicenseTextToolStripMenuItem";
-            this.seeLicenseTextToolStripMenuItem.Size = new System.Drawing.Size(169, 22);
-            this.seeLicenseTextToolStripMenuItem.Text = "View Software Key";
-            this.seeLicenseTextToolStripMenuItem.Click += new System.EventHandler(this.viewSoftwareKeyToolStripMenuItem_Click);
+            this.deleteSoftwareKeyToolStripMenuItem.Name = "deleteSoftwareKeyToolStripMenuItem";
+            this.deleteSoftwareKeyToolStripMenuItem.Size = new System.Drawing.Size(169, 22);
+            this.deleteSoftwareKeyToolStripMenuItem.Text = "Delete Software Key";
+            this.deleteSoftwareKeyToolStripMenuItem.Click += new System.EventHandler(this.deleteSoftwareKeyToolStripMenuItem_Click);
+            // 
+            // viewSoftwareKeyToolStripMenuItem
+            // 
+            this.viewSoftwareKeyToolStripMenuItem.Name = "viewSoftwareKeyToolStripMenuItem";
+            this.viewSoftwareKeyToolStripMenuItem.Size = new System.Drawing.Size(169, 22);
+            this.viewSoftwareKeyToolStripMenuItem.Text = "View Software Key";
+            this.viewSoftwareKeyToolStripMenuItem.Click += new System.EventHandler(this.viewSoftwareKeyToolStripMenuItem_Click);
             // 
             // tabSoftwareKey
             // 
@@ -821,7 +821,7 @@ namespace App.Browser
             // 
             // panel16
             // 
-            this.panel16.Controls.Add(this.BTNPasteFromClipboard2);
+            this.panel16.Controls.Add(this.BTNCopyGuid);
             this.panel16.Controls.Add(this.button21);
             this.panel16.Controls.Add(this.CheckBoxExpires2);
             this.panel16.Controls.Add(this.DateTimePickerExpires2);
@@ -834,7 +834,7 @@ namespace App.Browser
             this.panel16.Controls.Add(this.Label13);
             this.panel16.Controls.Add(this.TB36);
             this.panel16.Controls.Add(this.label12);
-            this.panel16.Controls.Add(this.rice);
+            this.panel16.Controls.Add(this.textBoxCustomerName);
             this.panel16.Controls.Add(this.label23);
             this.panel16.Controls.Add(this.TextBoxGuid2);
             this.panel16.Controls.Add(this.label24);
@@ -950,13 +950,13 @@ namespace App.Browser
             this.label12.TabIndex = 33;
             this.label12.Text = "hit constant";
             // 
-            // rice
+            // textBoxCustomerName
             // 
-            this.rice.Location = new System.Drawing.Point(140, 127);
-            this.rice.Name = "rice";
-            this.rice.ReadOnly = true;
-            this.rice.Size = new System.Drawing.Size(218, 20);
-            this.rice.TabIndex = 32;
+            this.textBoxCustomerName.Location = new System.Drawing.Point(140, 127);
+            this.textBoxCustomerName.Name = "textBoxCustomerName";
+            this.textBoxCustomerName.ReadOnly = true;
+            this.textBoxCustomerName.Size = new System.Drawing.Size(218, 20);
+            this.textBoxCustomerName.TabIndex = 32;
             // 
             // label23
             // 
@@ -1396,13 +1396,13 @@ namespace App.Browser
             this.label41.TabIndex = 0;
             this.label41.Text = "hardware identifier (bind)";
             // 
-            // backupDB
+            // saveLicenseDialog
             // 
-            this.backupDB.Filter = "database files (*.sdf)|*.sdf";
+            this.saveLicenseDialog.Filter = "database files (*.sdf)|*.sdf";
             // 
-            // restoreDB
+            // openLicenseDialog
             // 
-            this.restoreDB.FileName = "restoreDB";
+            this.openLicenseDialog.FileName = "restoreDB";
             // 
             // reportTableAdapter
             // 
@@ -1683,16 +1683,16 @@ namespace App.Browser
             this.button21.UseVisualStyleBackColor = true;
             this.button21.Click += new System.EventHandler(this.button21_Click);
             // 
-            // BTNPasteFromClipboard2
+            // BTNCopyGuid
             // 
-            this.BTNPasteFromClipboard2.Image = global::MX.LMS.Properties.Resources.CopySmall;
-            this.BTNPasteFromClipboard2.Location = new System.Drawing.Point(360, 205);
-            this.BTNPasteFromClipboard2.Name = "BTNPasteFromClipboard2";
-            this.BTNPasteFromClipboard2.Size = new System.Drawing.Size(40, 22);
-            this.BTNPasteFromClipboard2.TabIndex = 46;
-            this.TTHELP2.SetToolTip(this.BTNPasteFromClipboard2, "Copy bind code to clipboard.");
-            this.BTNPasteFromClipboard2.UseVisualStyleBackColor = true;
-            this.BTNPasteFromClipboard2.Click += new System.EventHandler(this.BTNPasteFromClipboard2_Click);
+            this.BTNCopyGuid.Image = global::MX.LMS.Properties.Resources.CopySmall;
+            this.BTNCopyGuid.Location = new System.Drawing.Point(360, 205);
+            this.BTNCopyGuid.Name = "BTNCopyGuid";
+            this.BTNCopyGuid.Size = new System.Drawing.Size(40, 22);
+            this.BTNCopyGuid.TabIndex = 46;
+            this.TTHELP2.SetToolTip(this.BTNCopyGuid, "Copy bind code to clipboard.");
+            this.BTNCopyGuid.UseVisualStyleBackColor = true;
+            this.BTNCopyGuid.Click += new System.EventHandler(this.BTNCopyGuid_Click);
             // 
             // LicenseManagerPanel
             // 
@@ -1795,8 +1795,8 @@ namespace App.Browser
         private ActionButton BTNLoadKeys;
         private App.Caching.ReportTableAdapter reportTableAdapter;
         private System.Windows.Forms.ContextMenuStrip ContextMenuForBrowsing;
-        private System.Windows.Forms.ToolStripMenuItem viewDatabaseEntryToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem makeSoftwareKeyToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem deleteSoftwareKeyToolStripMenuItem;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.ComboBox COMB3;
         private System.Windows.Forms.Label label15;
@@ -1822,8 +1822,8 @@ namespace App.Browser
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.DataGridView DGV2;
         private App.Caching.RecordTableAdapter2 recordTableAdapter2;
-        private System.Windows.Forms.SaveFileDialog backupDB;
-        private System.Windows.Forms.ToolStripMenuItem seeLicenseTextToolStripMenuItem;
+        private System.Windows.Forms.SaveFileDialog saveLicenseDialog;
+        private System.Windows.Forms.ToolStripMenuItem viewSoftwareKeyToolStripMenuItem;
         private System.Windows.Forms.SplitContainer MainSplitContainerHeadBrowse;
         private System.Windows.Forms.RichTextBox RTLicenseText2;
         private System.Windows.Forms.SplitContainer MainSplitContainerBodyBrowse;
@@ -1837,7 +1837,7 @@ namespace App.Browser
         private ActionButton button5;
         private ActionButton button4;
         private ActionButton button6;
-        private System.Windows.Forms.OpenFileDialog restoreDB;
+        private System.Windows.Forms.OpenFileDialog openLicenseDialog;
         private System.Windows.Forms.Panel panel15;
         private System.Windows.Forms.Label labelValidation;
         private System.Windows.Forms.Panel panel16;
@@ -1852,7 +1852,7 @@ namespace App.Browser
         private System.Windows.Forms.Label Label13;
         private System.Windows.Forms.TextBox TB36;
         private System.Windows.Forms.Label label12;
-        private System.Windows.Forms.TextBox rice;
+        private System.Windows.Forms.TextBox textBoxCustomerName;
         private System.Windows.Forms.Label label23;
         private System.Windows.Forms.TextBox TextBoxGuid2;
         private System.Windows.Forms.Label label24;
@@ -1895,7 +1895,7 @@ namespace App.Browser
         private System.Windows.Forms.ToolTip TTHELP;
         private ActionButton TBHIDDENINFO;
         private System.Windows.Forms.Label LBLCurrentProcess;
-        private System.Windows.Forms.Button BTNPasteFromClipboard2;
+        private System.Windows.Forms.Button BTNCopyGuid;
         private System.Windows.Forms.ToolTip TTHELP2;
         private System.Windows.Forms.Button button21;
         #endregion
@@ -1917,7 +1917,7 @@ namespace App.Browser
             textBoxLicenseCode.Text = "";
             textBox2.Text = "";
             TextBoxGuid2.Text = "";
-            rice.Text = "";
+            textBoxCustomerName.Text = "";
             TB36.Text = "";
             TextBox37.Text = "";
             textBoxBindCode2.Text = "";
@@ -2459,14 +2459,14 @@ namespace App.Browser
                 MessageBox.Show("Make the license first.", "Save license", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            backupDB.DefaultExt = "";
-            backupDB.InitialDirectory = Application.StartupPath + "";
-            backupDB.FileName = "";
-            if (backupDB.ShowDialog(this) != DialogResult.OK)
+            saveLicenseDialog.DefaultExt = "";
+            saveLicenseDialog.InitialDirectory = Application.StartupPath + "";
+            saveLicenseDialog.FileName = "";
+            if (saveLicenseDialog.ShowDialog(this) != DialogResult.OK)
             {
                 return;
             }
-            error = license.SaveNamedLicense(backupDB.FileName);
+            error = license.SaveNamedLicense(saveLicenseDialog.FileName);
             if (error.Length > 0)
             {
                 MessageBox.Show("The license file could not be saved: " + error, "Save license", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -2488,7 +2488,7 @@ namespace App.Browser
                 }
                 SqlCeCommand command = new SqlCeCommand();
                 connection.Open();
-                command.CommandText = "INSERT INTO Licenses (ProductID, CustomerID, FileName, Code, LicenseData, PrivateKey) VALUES (" + DGV1.Rows[0].Cells[0].Value.ToString() + ", " + customerId + ", '" + EscapeSql(backupDB.FileName) + "', '";
+                command.CommandText = "INSERT INTO Licenses (ProductID, CustomerID, FileName, Code, LicenseData, PrivateKey) VALUES (" + DGV1.Rows[0].Cells[0].Value.ToString() + ", " + customerId + ", '" + EscapeSql(saveLicenseDialog.FileName) + "', '";
                 if (RBTemporaryKey.Checked)
                 {
                     command.CommandText += EscapeSql(TextBoxBindCode.Text);
@@ -2526,7 +2526,7 @@ namespace App.Browser
             MessageBox.Show("The license was saved to its file and to the database.", "Save license", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
-        private void deleteDatabaseEntryToolStripMenuItem_Click(object sender, EventArgs e)
+        private void deleteSoftwareKeyToolStripMenuItem_Click(object sender, EventArgs e)
         {
             int recordId;
             int rowIndex;
@@ -2573,7 +2573,7 @@ namespace App.Browser
             LoadLicenseRecords();
         }
 
-        private void viewDatabaseEntryToolStripMenuItem_Click(object sender, EventArgs e)
+        private void makeSoftwareKeyToolStripMenuItem_Click(object sender, EventArgs e)
         {
             tabControl.SelectedIndex = 2;
         }
@@ -2627,7 +2627,7 @@ namespace App.Browser
                                 if (reader != null)
                                 {
                                     reader.Read();
-                                    rice.Text = reader[1].ToString();
+                                    textBoxCustomerName.Text = reader[1].ToString();
                                     TB36.Text = license.CustomerCode;
                                 }
                             }
@@ -2756,7 +2756,7 @@ namespace App.Browser
                             if (reader != null)
                             {
                                 reader.Read();
-                                rice.Text = reader[1].ToString();
+                                textBoxCustomerName.Text = reader[1].ToString();
                                 TB36.Text = license.CustomerCode;
                             }
                         }
@@ -2802,16 +2802,16 @@ namespace App.Browser
 
         private void btnOpenLicenseFile_Click(object sender, EventArgs e)
         {
-            restoreDB.DefaultExt = "";
-            restoreDB.InitialDirectory = Application.StartupPath + "";
-            restoreDB.FileName = "";
-            if (restoreDB.ShowDialog(this) != DialogResult.OK)
+            openLicenseDialog.DefaultExt = "";
+            openLicenseDialog.InitialDirectory = Application.StartupPath + "";
+            openLicenseDialog.FileName = "";
+            if (openLicenseDialog.ShowDialog(this) != DialogResult.OK)
             {
                 return;
             }
             try
             {
-                FileStream stream = new FileStream(restoreDB.FileName, FileMode.Open, FileAccess.Read, FileShare.Read);
+                FileStream stream = new FileStream(openLicenseDialog.FileName, FileMode.Open, FileAccess.Read, FileShare.Read);
                 StreamReader reader = new StreamReader(stream);
                 RTBLicenseText.Text = reader.ReadLine();
                 reader.Close();
@@ -3003,7 +3003,7 @@ namespace App.Browser
             LoadRelatedRecords(DataGridViewMain.Rows[DataGridViewMain.CurrentRow.Index].Cells[4].Value.ToString(), DataGridViewMain.Rows[DataGridViewMain.CurrentRow.Index].Cells[0].Value.ToString());
         }
 
-        private void BTNPasteFromClipboard2_Click(object sender, EventArgs e)
+        private void BTNCopyGuid_Click(object sender, EventArgs e)
         {
             Clipboard.SetDataObject(TextBox37.Text, true);
         }
