@@ -154,8 +154,8 @@ namespace BRINOFEN.Eltalix.CALVOVEX
         private readonly string crpSaltValue = "";
         private readonly string crpHashAlgorithm = "";
         private readonly int crpPasswordIterations = 2;
-        private readonly string udiInitVector = "";
-        private readonly int udiKeySize;
+        private readonly string crpInitVector = "";
+        private readonly int crpKeySize;
 
         public Cryptex()
         {
@@ -164,18 +164,18 @@ namespace BRINOFEN.Eltalix.CALVOVEX
             crpSaltValue = DecodeValue(SaltText);
             crpHashAlgorithm = DecodeValue(AlgorithmText);
             crpPasswordIterations = 2;
-            udiInitVector = DecodeValue(VectorText);
-            udiKeySize = int.Parse(DecodeValue(KeySizeText));
+            crpInitVector = DecodeValue(VectorText);
+            crpKeySize = int.Parse(DecodeValue(KeySizeText));
         }
 
 
         public string Encrypt(string plainText)
         {
-            var initVectorBytes = System.Text.Encoding.ASCII.GetBytes(udiInitVector);
+            var initVectorBytes = System.Text.Encoding.ASCII.GetBytes(crpInitVector);
             var saltValueBytes = System.Text.Encoding.ASCII.GetBytes(crpSaltValue);
             var plainTextBytes = System.Text.Encoding.UTF8.GetBytes(plainText);
             var password = new PasswordDeriveBytes(crpPassword, saltValueBytes, crpHashAlgorithm, crpPasswordIterations);
-            var keyBytes = password.GetBytes(udiKeySize/8);
+            var keyBytes = password.GetBytes(crpKeySize/8);
             var symmetricKey = new RijndaelManaged();
             symmetricKey.Mode = CipherMode.CBC;
             var encryptor = symmetricKey.CreateEncryptor(keyBytes, initVectorBytes);
@@ -192,11 +192,11 @@ namespace BRINOFEN.Eltalix.CALVOVEX
 
         public string Decrypt(string cipherText)
         {
-            var initVectorBytes = System.Text.Encoding.ASCII.GetBytes(udiInitVector);
+            var initVectorBytes = System.Text.Encoding.ASCII.GetBytes(crpInitVector);
             var saltValueBytes = System.Text.Encoding.ASCII.GetBytes(crpSaltValue);
             var cipherTextBytes = Convert.FromBase64String(cipherText);
             var password = new PasswordDeriveBytes(crpPassword, saltValueBytes, crpHashAlgorithm, crpPasswordIterations);
-            var keyBytes = password.GetBytes(udiKeySize/8);
+            var keyBytes = password.GetBytes(crpKeySize/8);
             var symmetricKey = new RijndaelManaged();
             symmetricKey.Mode = CipherMode.CBC;
             var decryptor = symmetricKey.CreateDecryptor(keyBytes, initVectorBytes);
